@@ -1,0 +1,5 @@
+using HalconDotNet;
+
+public partial class HDevelopExport
+{
+}
