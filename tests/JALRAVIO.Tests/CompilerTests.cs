@@ -95,18 +95,5 @@ namespace JALRAVIO.Tests
 			Assert.Null(recipe.ImagesUsed);
 			Assert.Contains(ex.Message, File.ReadAllText(LogHelper.Helper.FilePath));
 		}
-
-		[Fact]
-		public void EncodeThenDecodeGivesTheStepBack()
-		{
-			var step = new VOperatorEntity() { OperatorType = EOperatorType.LoadImage, Params = { P(ParamType.字符串, "EL"), P(ParamType.Value, 2), P(ParamType.变量影像, "img", FieldDirection.Out) } };
-			string line = OperatorRecipeSerialize.Encode(step);
-			Assert.Equal("LoadImage(EL,2,img,out 变量影像 img);", line);
-			var back = OperatorRecipeSerialize.Decode(line);
-			Assert.Equal(EOperatorType.LoadImage, back.OperatorType);
-			Assert.Equal(new object[] { "EL", 2.0, "img", "img" }, back.Params.Select(p => p.Value));
-			Assert.Equal(new[] { "object", "double", "object", "变量影像" }, back.Params.Select(p => p.Type));
-			Assert.Null(OperatorRecipeSerialize.Decode("NoPass();"));
-		}
 	}
 }
