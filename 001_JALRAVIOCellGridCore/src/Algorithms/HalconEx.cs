@@ -22,13 +22,13 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			{
 				// The Lorvebex library is tried first and the Halcon one only if that load throws;
 				// if neither loads, the original exceptions are discarded.
-				assembly = Assembly.LoadFile(dll + path2);
+				assembly = Assembly.LoadFile(System.IO.Path.GetFullPath(dll + path2));
 			}
 			catch (Exception)
 			{
 				try
 				{
-					assembly = Assembly.LoadFile(dll + path1);
+					assembly = Assembly.LoadFile(System.IO.Path.GetFullPath(dll + path1));
 				}
 				catch (Exception)
 				{
