@@ -23,6 +23,8 @@ namespace JALRAVIO.CellGrid.Core
 		private static CellGridCore export;
 
 		private bool IsPretreatment;
+
+		private HObject pretreatedImage;
 		
 		public CellGridEntity CellGridEntity
 		{
@@ -206,6 +208,7 @@ namespace JALRAVIO.CellGrid.Core
 			// Set before the library call, so a failed pretreatment still counts as done and
 			// Mesure will not retry it.
 			IsPretreatment = true;
+			pretreatedImage = CellGridEntity.Image;
 			// The library works on a copy, so the entity's image is left untouched.
 			HObject image = CellGridEntity.Image.Clone();
 			Algorithm.SetDefParam();
@@ -229,8 +232,8 @@ namespace JALRAVIO.CellGrid.Core
 			{
 				return;
 			}
-			// A single-region measure first pretreats the image once if nothing has done so yet.
-			if (!IsPretreatment)
+			// A single-region measure first pretreats the image once if the current image has not been pretreated yet.
+			if (!IsPretreatment || !ReferenceEquals(pretreatedImage, image))
 			{
 				PretreatmentImage();
 			}

@@ -83,6 +83,21 @@ namespace JALRAVIO.Tests
 		}
 
 		[Fact]
+		public void MesureOfOneItemPretreatsANewImageFirst()
+		{
+			Algorithm algorithm = Init();
+			Global.Core.Run();
+			// The next cell's upper left pad is 20 pixels wide, not 30.
+			HObject image = Cell.Image();
+			HObject ears;
+			HOperatorSet.GenRectangle1(out ears, new HTuple().TupleConcat(340, 340), new HTuple().TupleConcat(335, 360), new HTuple().TupleConcat(359, 359), new HTuple().TupleConcat(339, 364));
+			HOperatorSet.OverpaintRegion(image, ears, 60, "fill");
+			Global.Core.CellGridEntity.Image = image;
+			Global.Core.Mesure(Cell.Measure("LeftEdge", 495, 50, 505, 300, 1, 0, 2));
+			Assert.Equal(5 * 30 * 20 + 20 * 20, Area(algorithm, "标准电极"));
+		}
+
+		[Fact]
 		public void SaveWritesTheCellTypeAndItsRegionsUnderGrid()
 		{
 			Init("CoreJobsSave");
