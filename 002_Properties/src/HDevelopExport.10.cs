@@ -233,16 +233,16 @@ public partial class HDevelopExport
 				HOperatorSet.AreaCenter(ho_Region, out  hv_Area, out  hv_Row, out hv_Column);
 				if ((int)(new HTuple(hv_Area.TupleGreater(0))) != 0)
 				{
-					HOperatorSet.AngleLx(hv_EdgePointRowR1, hv_EdgePointColR1, row11 + hv_Row, (column11 + hv_Column)+2, out hv_AngleL);
+					HOperatorSet.AngleLx(hv_EdgePointRowR1, hv_EdgePointColR1, row11 + hv_Row, (column11 + hv_Column)+2, out hv_AngleR);
 					ho_RectangleR.Dispose();
-					HOperatorSet.GenRectangle2(out ho_RectangleR, hv_EdgePointRowR1, hv_EdgePointColR1, hv_AngleL, 10000, 0.01);
+					HOperatorSet.GenRectangle2(out ho_RectangleR, hv_EdgePointRowR1, hv_EdgePointColR1, hv_AngleR, 10000, 0.01);
 					ho_RegionTrans.Dispose();
 					HOperatorSet.ClipRegion(ho_RectangleR, out ho_RegionTrans, 0, 0, row11 + hv_Row, 5000);
 					//修正右边缘直线
 					//思路：确定黑白金属的交线的点，则线（金线）可以确定
-					HOperatorSet.AngleLx(row11 + hv_Row, (column11 + hv_Column)+2, hv_EdgePointRowR2, hv_EdgePointColR2, out hv_AngleL);
+					HOperatorSet.AngleLx(row11 + hv_Row, (column11 + hv_Column)+2, hv_EdgePointRowR2, hv_EdgePointColR2, out hv_AngleR);
 					ho_RectangleR.Dispose();
-					HOperatorSet.GenRectangle2(out ho_RectangleR, row11 + hv_Row, (column11 + hv_Column)+2, hv_AngleL, 10000, 0.01);
+					HOperatorSet.GenRectangle2(out ho_RectangleR, row11 + hv_Row, (column11 + hv_Column)+2, hv_AngleR, 10000, 0.01);
 					ho_ContourRegion.Dispose();
 					HOperatorSet.ClipRegion(ho_RectangleR, out ho_ContourRegion, row11 + hv_Row, 0, 10000, 5000);
 					ho_RectangleR.Dispose();
@@ -303,9 +303,9 @@ public partial class HDevelopExport
 				HOperatorSet.AreaCenter(ho_Region, out hv_Area, out hv_Row, out hv_Column);
 				if ((int)(new HTuple(hv_Area.TupleGreater(0))) != 0)
 				{
-					HOperatorSet.AngleLx(hv_EdgePointRowU1, hv_EdgePointColU1, (row11+hv_Row)-2, column11+hv_Column, out hv_AngleL);
+					HOperatorSet.AngleLx(hv_EdgePointRowU1, hv_EdgePointColU1, (row11+hv_Row)-2, column11+hv_Column, out hv_AngleU);
 					ho_RectangleU.Dispose();
-					HOperatorSet.GenRectangle2(out ho_RectangleU, hv_EdgePointRowU1, hv_EdgePointColU1, hv_AngleL, 10000, 0.01);
+					HOperatorSet.GenRectangle2(out ho_RectangleU, hv_EdgePointRowU1, hv_EdgePointColU1, hv_AngleU, 10000, 0.01);
 					ho_RegionTrans.Dispose();
 					// For top and bottom, the first segment is kept for columns up to the bend
 					// column and the second from the bend column on. This splits the side left and
@@ -313,9 +313,9 @@ public partial class HDevelopExport
 					HOperatorSet.ClipRegion(ho_RectangleU, out ho_RegionTrans, 0, 0, 10000, column11+hv_Column);
 					//修正上边缘直线
 					//思路：确定黑白金属的交线的点，则线（金线）可以确定
-					HOperatorSet.AngleLx((row11+hv_Row)-2, column11+hv_Column, hv_EdgePointRowU2, hv_EdgePointColU2, out hv_AngleL);
+					HOperatorSet.AngleLx((row11+hv_Row)-2, column11+hv_Column, hv_EdgePointRowU2, hv_EdgePointColU2, out hv_AngleU);
 					ho_RectangleU.Dispose();
-					HOperatorSet.GenRectangle2(out ho_RectangleU, (row11+hv_Row)-2, column11+hv_Column, hv_AngleL, 10000, 0.01);
+					HOperatorSet.GenRectangle2(out ho_RectangleU, (row11+hv_Row)-2, column11+hv_Column, hv_AngleU, 10000, 0.01);
 					ho_ContourRegion.Dispose();
 					HOperatorSet.ClipRegion(ho_RectangleU, out ho_ContourRegion, 0, column11+hv_Column, 10000, 5000);
 					ho_RectangleU.Dispose();
@@ -368,16 +368,16 @@ public partial class HDevelopExport
 				HOperatorSet.AreaCenter(ho_Region, out hv_Area, out hv_Row, out hv_Column);
 				if ((int)(new HTuple(hv_Area.TupleGreater(0))) != 0)
 				{
-					HOperatorSet.AngleLx(hv_EdgePointRowD1, hv_EdgePointColD1, row11+hv_Row+2, column11+hv_Column, out hv_AngleL);
+					HOperatorSet.AngleLx(hv_EdgePointRowD1, hv_EdgePointColD1, row11+hv_Row+2, column11+hv_Column, out hv_AngleD);
 					ho_RectangleD.Dispose();
-					HOperatorSet.GenRectangle2(out ho_RectangleD, hv_EdgePointRowD1, hv_EdgePointColD1, hv_AngleL, 10000, 0.01);
+					HOperatorSet.GenRectangle2(out ho_RectangleD, hv_EdgePointRowD1, hv_EdgePointColD1, hv_AngleD, 10000, 0.01);
 					ho_RegionTrans.Dispose();
 					HOperatorSet.ClipRegion(ho_RectangleD, out ho_RegionTrans, 0, 0, 10000, column11+hv_Column);
 					//修正下边缘直线
 					//思路：确定黑白金属的交线的点，则线（金线）可以确定
-					HOperatorSet.AngleLx(row11+hv_Row+2, column11+hv_Column, hv_EdgePointRowD2, hv_EdgePointColD2, out hv_AngleL);
+					HOperatorSet.AngleLx(row11+hv_Row+2, column11+hv_Column, hv_EdgePointRowD2, hv_EdgePointColD2, out hv_AngleD);
 					ho_RectangleD.Dispose();
-					HOperatorSet.GenRectangle2(out ho_RectangleD, row11+hv_Row+2, column11+hv_Column, hv_AngleL, 10000, 0.01);
+					HOperatorSet.GenRectangle2(out ho_RectangleD, row11+hv_Row+2, column11+hv_Column, hv_AngleD, 10000, 0.01);
 					ho_ContourRegion.Dispose();
 					HOperatorSet.ClipRegion(ho_RectangleD, out ho_ContourRegion, 0, column11+hv_Column, 10000, 5000);
 					ho_RectangleD.Dispose();
