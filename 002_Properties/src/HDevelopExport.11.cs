@@ -1541,7 +1541,7 @@ public partial class HDevelopExport
                                         hv_PointCol.Dispose();
                                         using (HDevDisposeHelper dh = new HDevDisposeHelper())
                                         {
-                                        hv_PointCol = hv_Column4 + 1;
+                                        hv_PointCol = hv_Column3 + 1;
                                         }
                                         hv_PointRow.Dispose();
                                         using (HDevDisposeHelper dh = new HDevDisposeHelper())
