@@ -17,9 +17,9 @@ public partial class HDevelopExport
         HObject ho_EdgedRect2 = null, ho_HeapRegion2, ho_RegionErosion1 = null, ho_RegionDifference1 = null;
         HObject ho_ConnectedRegions = null, ho_SortedRegions = null, ho_EdgedRect3 = null;
         // Local control variables
-        HTuple hv_Width = null, hv_Height = null, hv_Row = null;
-        HTuple hv_Column = null, hv_Angle1 = null, hv_Area = null;
-        HTuple hv_Row21 = null, hv_Col21 = null;
+        HTuple hv_Width = new HTuple(), hv_Height = new HTuple(), hv_Row = new HTuple();
+        HTuple hv_Column = new HTuple(), hv_Angle1 = new HTuple(), hv_Area = new HTuple();
+        HTuple hv_Row21 = new HTuple(), hv_Col21 = new HTuple();
         // Initialize local and output iconic variables 
         HOperatorSet.GenEmptyObj(out ho_CellEdgeLine);
         HOperatorSet.GenEmptyObj(out ho_RegionMove);
@@ -214,16 +214,16 @@ public partial class HDevelopExport
                         ho_HeapRegion2.Dispose();
                         HOperatorSet.ShapeTrans(ho_RegionIntersection, out ho_HeapRegion2, "rectangle1");
                         ho_RegionErosion1.Dispose();
-                        // In this fallback the erosion is 3 wide by 1 high, so the difference
-                        // keeps the region pixels on the box's left and right columns. The 1x31
-                        // closing joins vertical gaps.
-                        HOperatorSet.ErosionRectangle1(ho_HeapRegion2, out ho_RegionErosion1, 3,
-                            1);
+                        // In this fallback the erosion is 1 wide by 3 high, so the difference
+                        // keeps the region pixels on the box's top and bottom rows. The 31x1
+                        // closing joins horizontal gaps.
+                        HOperatorSet.ErosionRectangle1(ho_HeapRegion2, out ho_RegionErosion1, 1,
+                            3);
                         ho_RegionDifference1.Dispose();
                         HOperatorSet.Difference(ho_RegionIntersection, ho_RegionErosion1, out ho_RegionDifference1);
                         ho_RegionClosing.Dispose();
                         HOperatorSet.ClosingRectangle1(ho_RegionDifference1, out ho_RegionClosing,
-                            1, 31);
+                            31, 1);
                         ho_RegionDifference1.Dispose();
                         ho_RegionDifference1 = ho_RegionClosing.CopyObj(1, -1);
                         ho_ConnectedRegions.Dispose();
