@@ -1004,7 +1004,7 @@ public partial class HDevelopExport
                         out ho_o_SelectedRegions1);
                     {
                         HObject ExpTmpOutVar_0;
-                        HOperatorSet.Difference(ho_o_SelectedRegions1, ho_o_ObjectSelectedU, out ExpTmpOutVar_0);
+                        HOperatorSet.Difference(ho_o_SelectedRegions1, ho_o_ObjectSelectedL, out ExpTmpOutVar_0);
                         ho_o_SelectedRegions1.Dispose();
                         ho_o_SelectedRegions1 = ExpTmpOutVar_0;
                     }

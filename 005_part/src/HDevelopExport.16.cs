@@ -896,7 +896,7 @@ public partial class HDevelopExport
               HOperatorSet.Intersection(ho_LineVDilation, ho_RegionRing, out ho_RegionPart);
               {
                 HObject ExpTmpOutVar_0;
-                HOperatorSet.Difference(ho_RegionPart, ho_SideH, out ExpTmpOutVar_0);
+                HOperatorSet.Difference(ho_RegionPart, ho_SideV, out ExpTmpOutVar_0);
                 ho_RegionPart.Dispose();
                 ho_RegionPart = ExpTmpOutVar_0;
               }
