@@ -506,8 +506,8 @@ public partial class HDevelopExport
                         HOperatorSet.AreaCenter(ho_RingCrossB, out hv_AreaB, out hv_RowDL, out hv_ColDL);
                         using (new HDevDisposeHelper())
                         {
-                            ho_o_LineU.Dispose();
-                            HOperatorSet.MoveRegion(ho_o_LineD, out ho_o_LineU, hv_RowDL - hv_RowUL,
+                            ho_o_LineD.Dispose();
+                            HOperatorSet.MoveRegion(ho_o_LineU, out ho_o_LineD, hv_RowDL - hv_RowUL,
                                 hv_ColDL - hv_ColUL);
                         }
                         ho_LineDilation.Dispose();
