@@ -186,7 +186,7 @@ public partial class HDevelopExport
             hv_Katalogs.Dispose();
             HOperatorSet.TupleSplit(hv_Path, "/", out hv_Katalogs);
             hv_Pathi.Dispose();
-            hv_Pathi = "";
+            hv_Pathi = hv_Path.S.StartsWith("/") ? "/" : "";
             for (hv_i = 0; (int)hv_i <= (int)((new HTuple(hv_Katalogs.TupleLength()
                 )) - 1); hv_i = (int)hv_i + 1)
             {

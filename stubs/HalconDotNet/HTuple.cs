@@ -47,6 +47,7 @@ namespace HalconDotNet
 
 		public int I { get { return Int(Single("int")); } }
 		public double D { get { return Real(Single("double")); } }
+		public string S { get { return Str(Single("string")); } }
 		public int Length { get { return Values.Count; } }
 
 		public string[] ToSArr() { return Values.Select(Str).ToArray(); }
