@@ -1256,6 +1256,8 @@ public partial class HDevelopExport
 				ho_ShowRegion.Dispose();
 				ho_ShowRegion = ExpTmpOutVar_0;
 			}
+			hv_ShowDetectFlag.Dispose();
+			hv_ShowDetectFlag = new HTuple(hv_DefectShowFlag);
 			// All local objects and tuples are released here. ho_ShowRegion is the only iconic
 			// output the caller receives, so it is not disposed.
 			ho_StdCellBad.Dispose();
