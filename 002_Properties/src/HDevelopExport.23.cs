@@ -918,6 +918,8 @@ public partial class HDevelopExport
                 }
                 if ((int)(new HTuple(hv_PosChip.TupleEqual("U"))) != 0)
                 {
+                  hv_SortOrder.Dispose();
+                  hv_SortOrder = "false";
                   hv_Row1_Clip.Dispose();
                   using (HDevDisposeHelper dh = new HDevDisposeHelper())
                   {
@@ -959,6 +961,8 @@ public partial class HDevelopExport
                 }
                 if ((int)(new HTuple(hv_PosChip.TupleEqual("U"))) != 0)
                 {
+                  hv_SortOrder.Dispose();
+                  hv_SortOrder = "false";
                   hv_Row1_Clip.Dispose();
                   using (HDevDisposeHelper dh = new HDevDisposeHelper())
                   {
