@@ -110,11 +110,10 @@ public partial class HDevelopExport
       using (HDevDisposeHelper dh = new HDevDisposeHelper())
       {
         ho_ImagePart.Dispose();
-        // Width and height are the corner differences, one less than the box's inclusive extent.
-        // For example, Row1 100 and Row2 149 give height 49, so the crop leaves out the last row
-        // and column. All results inside ImagePart are relative to (Row1, Column1).
+        // Width and height span the inclusive box corners. For example, Row1 100 and Row2 149
+        // give height 50. All results inside ImagePart are relative to (Row1, Column1).
         HOperatorSet.CropPart(ho_i_Image4, out ho_ImagePart, hv_Row1, hv_Column1, 
-            hv_Column2 - hv_Column1, hv_Row2 - hv_Row1);
+            (hv_Column2 - hv_Column1) + 1, (hv_Row2 - hv_Row1) + 1);
       }
       hv_Channels.Dispose();
       HOperatorSet.CountChannels(ho_ImagePart, out hv_Channels);

@@ -120,11 +120,11 @@ public partial class HDevelopExport
       using (HDevDisposeHelper dh = new HDevDisposeHelper())
       {
       ho_ImageReduced1.Dispose();
-      // Width and height are the raw differences of the bounding-box corners. A box from column 10
-      // to 50 gives a crop 40 pixels wide starting at column 10, and every later coordinate is
+      // Width and height span the inclusive bounding-box corners. A box from column 10
+      // to 50 gives a crop 41 pixels wide starting at column 10, and every later coordinate is
       // relative to (Row1, Column1).
       HOperatorSet.CropPart(ho_i_Image4, out ho_ImageReduced1, hv_Row1, hv_Column1, 
-          hv_Column2 - hv_Column1, hv_Row2 - hv_Row1);
+          (hv_Column2 - hv_Column1) + 1, (hv_Row2 - hv_Row1) + 1);
       }
       hv_NumC.Dispose();
       HOperatorSet.CountChannels(ho_ImageReduced1, out hv_NumC);

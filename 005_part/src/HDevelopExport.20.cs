@@ -159,11 +159,11 @@ public partial class HDevelopExport
       using (new HDevDisposeHelper())
       {
         ho_i_Image5.Dispose();
-        // Width and height are taken as Column2 - Column and Row2 - Row, one less than the
-        // inclusive box size. For example, columns 100..199 give a crop 99 wide. All results below
-        // are relative to this crop and are shifted back at the end.
+        // Width and height span the inclusive box corners. For example, columns 100..199 give a
+        // crop 100 wide. All results below are relative to this crop and are shifted back at the
+        // end.
         HOperatorSet.CropPart(ho_i_Image4, out ho_i_Image5, hv_i_Row, hv_i_Column, 
-            hv_i_Column2 - hv_i_Column, hv_i_Row2 - hv_i_Row);
+            (hv_i_Column2 - hv_i_Column) + 1, (hv_i_Row2 - hv_i_Row) + 1);
       }
       hv_i_Channels.Dispose();
       HOperatorSet.CountChannels(ho_i_Image5, out hv_i_Channels);
