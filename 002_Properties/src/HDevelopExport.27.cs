@@ -774,11 +774,11 @@ public partial class HDevelopExport
               HOperatorSet.Threshold(ho_Image_Gradient, out ho_Thresholdddd, 50, 255);
             }
             ho_Gradient_Closing.Dispose();
-            HOperatorSet.ClosingRectangle1(ho_Thresholdddd, out ho_Gradient_Closing, 1,
-                11);
+            HOperatorSet.ClosingRectangle1(ho_Thresholdddd, out ho_Gradient_Closing, 11,
+                1);
             ho_Gradient_Opening.Dispose();
             HOperatorSet.OpeningRectangle1(ho_Gradient_Closing, out ho_Gradient_Opening,
-                1, 5);
+                5, 1);
             if ((int)(new HTuple(hv_BeltMaterial_State.TupleEqual("10"))) != 0)
             {
               using (HDevDisposeHelper dh = new HDevDisposeHelper())
@@ -794,7 +794,7 @@ public partial class HDevelopExport
               using (HDevDisposeHelper dh = new HDevDisposeHelper())
               {
               ho_Regiong_Point.Dispose();
-              HOperatorSet.GenRectangle1(out ho_Regiong_Point, hv_Row1_1 - 5, hv_Column2_1 -
+              HOperatorSet.GenRectangle1(out ho_Regiong_Point, hv_Row1_1 - 5, hv_Column1_1 -
                   2, hv_Row2_1, hv_Column1_1 + 5);
               }
             }
