@@ -232,7 +232,7 @@ public partial class HDevelopExport
               hv_MinGrayval.Dispose(); hv_MaxGrayval.Dispose(); hv_Range.Dispose();
               // Range is taken with 5 percent of the extreme values clipped, so isolated outliers
               // do not choose the channel.
-              HOperatorSet.MinMaxGray(ho_LineChannel, ho_Green, 5, out hv_MinGrayval, out hv_MaxGrayval,
+              HOperatorSet.MinMaxGray(ho_LineChannel, ho_LineChannel, 5, out hv_MinGrayval, out hv_MaxGrayval,
                   out hv_Range);
               ho_RedOpening.Dispose();
               HOperatorSet.GrayOpeningRect(ho_Red, out ho_RedOpening, 9, 9);
