@@ -165,11 +165,10 @@ public partial class HDevelopExport
                   ho_o_ImageRed.Dispose();
                   HOperatorSet.GrayOpeningRect(ho_o_DestImage1, out ho_o_ImageRed, 9, 9);
                   hv_Min.Dispose(); hv_Max.Dispose(); hv_Range.Dispose();
-                  // This call measures DestImage1 inside the opened red image used as a region,
-                  // while the green and blue calls measure each opened image within itself. The 5
-                  // is the percentage of pixels cut from each end of the histogram, so a few
-                  // outlier pixels do not widen the range.
-                  HOperatorSet.MinMaxGray(ho_o_ImageRed, ho_o_DestImage1, 5, out hv_Min, out hv_Max,
+                  // This call, like the green and blue calls, measures the opened image within
+                  // itself. The 5 is the percentage of pixels cut from each end of the histogram,
+                  // so a few outlier pixels do not widen the range.
+                  HOperatorSet.MinMaxGray(ho_o_ImageRed, ho_o_ImageRed, 5, out hv_Min, out hv_Max,
                       out hv_Range);
                   ho_o_ImageGreen.Dispose();
                   HOperatorSet.GrayOpeningRect(ho_o_DestImage2, out ho_o_ImageGreen, 9, 9);
