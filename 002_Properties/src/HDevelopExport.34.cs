@@ -216,12 +216,12 @@ public partial class HDevelopExport
             hv_RE.Dispose();
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
             {
-            hv_RE = hv_RowC.TupleSelect((hv_Indices.TupleSelect((new HTuple(hv_Indices.TupleLength())) - 1)) - 1);
+            hv_RE = hv_RowC.TupleSelect(hv_Indices.TupleSelect((new HTuple(hv_Indices.TupleLength())) - 1));
             }
             hv_CE.Dispose();
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
             {
-            hv_CE = hv_ColumnC.TupleSelect((hv_Indices.TupleSelect((new HTuple(hv_Indices.TupleLength())) - 1)) - 1);
+            hv_CE = hv_ColumnC.TupleSelect(hv_Indices.TupleSelect((new HTuple(hv_Indices.TupleLength())) - 1));
             }
             hv_R_mid.Dispose();
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
