@@ -236,13 +236,13 @@ public partial class HDevelopExport
                         using (new HDevDisposeHelper())
                         {
                             hv_Row2 = hv_Row.TupleSelect(hv_number_remain.TupleSelect((new HTuple(hv_number_remain.TupleLength()
-                                )) - 1) - 1);
+                                )) - 1));
                         }
                         hv_Column2.Dispose();
                         using (new HDevDisposeHelper())
                         {
                             hv_Column2 = hv_Column.TupleSelect(hv_number_remain.TupleSelect((new HTuple(hv_number_remain.TupleLength()
-                                )) - 1) - 1);
+                                )) - 1));
                         }
                         hv_RowMid.Dispose();
                         using (new HDevDisposeHelper())
