@@ -675,7 +675,7 @@ public partial class HDevelopExport
             hv_RowHline.Dispose();
             // Vertical scan lines every 80 pixels starting at 10. An orientation of 0 makes each
             // line a column.
-            HOperatorSet.TupleGenSequence(10, hv_Height, 80, out hv_RowHline);
+            HOperatorSet.TupleGenSequence(10, hv_width, 80, out hv_RowHline);
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
             {
                 hv_c.Dispose();
@@ -934,7 +934,7 @@ public partial class HDevelopExport
                 HObject ExpTmpOutVar_0;
                 // Components are filtered further by centre row before the lower edge points are
                 // matched against them.
-                HOperatorSet.SelectShape(ho_SelectedRegions5, out ExpTmpOutVar_0, "row", "and", 2, hv_width - 5);
+                HOperatorSet.SelectShape(ho_SelectedRegions5, out ExpTmpOutVar_0, "row", "and", 2, hv_Height - 5);
                 ho_SelectedRegions5.Dispose();
                 ho_SelectedRegions5 = ExpTmpOutVar_0;
             }

@@ -2218,9 +2218,8 @@ public partial class HDevelopExport
             HOperatorSet.ClosingRectangle1(ho_RegHD, out ho_RegionArea, 31, 5);
             hv_Distances.Dispose();
             // Scan lines every 80 units starting at 10, with an orientation of 0. The kept pieces
-            // must be at least 800 tall, so these are used for the top and bottom edges. The
-            // sequence stops at Height, not Width.
-            HOperatorSet.TupleGenSequence(10, hv_Height, 80, out hv_Distances);
+            // must be at least 800 tall, so these are used for the top and bottom edges.
+            HOperatorSet.TupleGenSequence(10, hv_Width, 80, out hv_Distances);
             using (new HDevDisposeHelper())
             {
                 hv_Orientations.Dispose();

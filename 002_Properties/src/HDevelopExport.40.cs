@@ -623,7 +623,7 @@ public partial class HDevelopExport
       hv_Distance.Dispose();
       // Vertical lines at columns 10, 90, 170 and so on, 80 apart. Chords shorter than 800 rows
       // are discarded.
-      HOperatorSet.TupleGenSequence(10, hv_Height, 80, out hv_Distance);
+      HOperatorSet.TupleGenSequence(10, hv_Width, 80, out hv_Distance);
       hv_Orientation.Dispose();
       HOperatorSet.TupleGenConst(new HTuple(hv_Distance.TupleLength()), (new HTuple(0)).TupleRad(),
           out hv_Orientation);
