@@ -895,7 +895,7 @@ public partial class HDevelopExport
                     {
                         ho_ErrorRegion.Dispose();
                         hv_SlideLength.Dispose();
-                        this.CalBigCornerLine(ho_RegHD, ho_RegionOpening8, ho_o_LineL,
+                        this.CalBigCornerLine(ho_RegionOpening8, ho_RegHD, ho_o_LineL,
                             ho_o_LineU, ho_o_LineR, ho_o_LineD, out ho_ErrorRegion, hv_MeanDiameter,
                             hv_RowCorner, hv_ColCorner, out hv_SlideLength);
                         ho_StdCellRegion.Dispose();
