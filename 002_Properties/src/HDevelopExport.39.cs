@@ -440,7 +440,8 @@ public partial class HDevelopExport
           {
             hv_SortedDiameter.Dispose();
             HOperatorSet.TupleSort(hv_Diameter, out hv_SortedDiameter);
-            // With more than three pieces, only diameters above 10 are kept, provided any exist.
+            // With more than three pieces, only diameters above 10 are kept, provided at least
+            // three exist.
             // Since the tuple is sorted, the kept values form its upper end.
             if ((int)(new HTuple((new HTuple(hv_SortedDiameter.TupleLength())).TupleGreater(3))) != 0)
             {
@@ -448,7 +449,8 @@ public partial class HDevelopExport
               HOperatorSet.TupleGreaterElem(hv_SortedDiameter, 10, out hv_Greater);
               hv_Index.Dispose();
               HOperatorSet.TupleFind(hv_Greater, 1, out hv_Index);
-              if ((int)(new HTuple(hv_Index.TupleGreater(-1))) != 0)
+              if ((int)((new HTuple(hv_Index.TupleGreater(-1))).TupleAnd(
+                  new HTuple((new HTuple(hv_Index.TupleLength())).TupleGreater(2)))) != 0)
               {
                 {
                 HTuple ExpTmpOutVar_0;

@@ -1093,8 +1093,9 @@ public partial class HDevelopExport
           HOperatorSet.DiameterRegion(ho_ConnectedRegions5, out hv_DiameterRow1, out hv_DiameterColumn1,
               out hv_DiameterRow2, out hv_DiameterColumn2, out hv_Diameter);
           // At least three pieces are needed. With more than three, pieces of 10 pixels or less
-          // are dropped. Then the smallest and largest are removed and the rest averaged. Example:
-          // 4, 60, 62, 64, 90 becomes 60, 62, 64, 90, then 62 and 64, giving 63.
+          // are dropped, provided at least three longer ones exist. Then the smallest and largest
+          // are removed and the rest averaged. Example: 4, 60, 62, 64, 90 becomes 60, 62, 64, 90,
+          // then 62 and 64, giving 63.
           if ((int)((new HTuple((new HTuple(hv_Diameter.TupleLength())).TupleGreater(
               2)))) != 0)
           {
@@ -1107,7 +1108,8 @@ public partial class HDevelopExport
               HOperatorSet.TupleGreaterElem(hv_SortedDiameter, 10, out hv_GreaterMask);
               hv_Indices.Dispose();
               HOperatorSet.TupleFind(hv_GreaterMask, 1, out hv_Indices);
-              if ((int)((new HTuple(hv_Indices.TupleGreater(-1)))) != 0)
+              if ((int)((new HTuple(hv_Indices.TupleGreater(-1))).TupleAnd(
+                  new HTuple((new HTuple(hv_Indices.TupleLength())).TupleGreater(2)))) != 0)
               {
                 {
                   HTuple ExpTmpOutVar_0;
