@@ -158,7 +158,7 @@ public partial class HDevelopExport
     hv_SlideLength = new HTuple();
     hv_RowCorner = new HTuple();
     hv_ColCorner = new HTuple();
-    hv_o_MeanDiameter = new HTuple();
+    hv_o_MeanDiameter = new HTuple(hv_MeanDiameterD);
     try
     {
       //创建初始状态信息
