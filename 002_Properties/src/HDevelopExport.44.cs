@@ -212,9 +212,9 @@ public partial class HDevelopExport
             }
 
             hv_Length.Dispose();
-            // The loop bound is counted from every mark part, not from the at most four marks
-            // collected above.
-            HOperatorSet.CountObj(ho_ConnectedRegions2, out hv_Length);
+            // The loop bound is counted from the at most four marks collected above, not from
+            // every mark part.
+            HOperatorSet.CountObj(ho_ConnectedRegions, out hv_Length);
             //*************
             //灰色提取前额标点
             //**************
