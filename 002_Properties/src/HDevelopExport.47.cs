@@ -73,7 +73,7 @@ public partial class HDevelopExport
       // A point is removed if the pixel 512 columns to its left lies inside the part. Left-edge
       // bands have nothing there, so only left-side features survive. For the right-edge bands of
       // runs wide enough, that pixel lies inside the part, so they are removed.
-      HOperatorSet.MoveRegion(ho_RegionClosing, out ho_RegionErosion3, 512, 0);
+      HOperatorSet.MoveRegion(ho_RegionClosing, out ho_RegionErosion3, 0, 512);
       ho_RegionDifference2.Dispose();
       HOperatorSet.Difference(ho_RegionDifference, ho_RegionErosion3, out ho_RegionDifference2
           );
@@ -127,7 +127,7 @@ public partial class HDevelopExport
       }
       ho_RegionErosion3.Dispose();
       // This mirrors the left pass with a -512 shift, keeping right-side features only.
-      HOperatorSet.MoveRegion(ho_RegionClosing, out ho_RegionErosion3, -512, 0);
+      HOperatorSet.MoveRegion(ho_RegionClosing, out ho_RegionErosion3, 0, -512);
       ho_RegionDifference2.Dispose();
       HOperatorSet.Difference(ho_RegionDifference, ho_RegionErosion3, out ho_RegionDifference2
           );
