@@ -445,7 +445,7 @@ public partial class HDevelopExport
             hv_RRow1.Dispose();
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
             {
-            // With both ends off, the right line is placed at the left line's first point shifted
+            // With both ends off, the right line is placed at the left line's endpoints shifted
             // by 2 * TCellSize in columns.
             hv_RRow1 = hv_LRow1+0;
             }
@@ -457,12 +457,12 @@ public partial class HDevelopExport
             hv_RRow2.Dispose();
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
             {
-            hv_RRow2 = hv_LRow1+0;
+            hv_RRow2 = hv_LRow2+0;
             }
             hv_RCol2.Dispose();
             using (HDevDisposeHelper dh = new HDevDisposeHelper())
             {
-            hv_RCol2 = hv_LCol1+(2*hv_TCellSize);
+            hv_RCol2 = hv_LCol2+(2*hv_TCellSize);
             }
             hv_RPhi.Dispose();
             HOperatorSet.AngleLx(hv_RRow1, hv_RCol1, hv_RRow2, hv_RCol2, out hv_RPhi);
