@@ -40,9 +40,9 @@ public partial class HDevelopExport
         HTuple hv_C01ParamTxt = new HTuple(), hv_Exception = new HTuple();
         // Initialize local and output iconic variables 
         HOperatorSet.GenEmptyObj(out ho_Image);
-        // Inner HalconException from a parameter read is caught lower down and only logged. This
-        // outer catch sees path handling failures and anything thrown from the error logging, and
-        // it rethrows after releasing locals.
+        // Inner HalconException from a parameter read is caught lower down, logged and rethrown.
+        // This outer catch sees path handling failures, those rethrown read failures and anything
+        // thrown from the error logging, and it rethrows after releasing locals.
         try
         {
             //支持双相机或者单相机的时候使用相同参数集合的方法，两个相机，第一个相机为目标相机，第二个相机为参考相机的方法
@@ -535,6 +535,7 @@ public partial class HDevelopExport
                 // directory, not in the parameter folder, and is overwritten on each failure.
                 HDevExpDefaultException1.ToHTuple(out hv_Exception);
                 HOperatorSet.WriteTuple(hv_Exception, "SetParamErrorInfo.tup");
+                throw;
             }
             ho_Image.Dispose();
 

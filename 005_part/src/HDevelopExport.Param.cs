@@ -330,6 +330,7 @@ public partial class HDevelopExport
             {
                 HDevExpDefaultException1.ToHTuple(out hv_Exception);
                 HOperatorSet.WriteTuple(hv_Exception, "SetParamErrorInfo.tup");
+                throw;
             }
 
             hv_FilePath.Dispose();
