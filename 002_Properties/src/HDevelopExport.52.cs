@@ -488,23 +488,20 @@ public partial class HDevelopExport
                 }
                 else if ((int)(new HTuple((hv_Dlit * hv_Plit).TupleGreater(0))) != 0)
                 {
-                    // Row2 takes the new Row1, which equals the old Row2, so the rebuilt line 1 is
-                    // horizontal at the old end row. Column1 is set from the old Column2 and
-                    // Column2 from the new Column1. For example, with Column2 1000 and a cell of
-                    // 300, the columns become 400 and -200.
+                    // Line 1 becomes line 2 shifted left by twice TCellSize columns.
                     hv_Line1Row1.Dispose();
-                    hv_Line1Row1 = new HTuple(hv_Line1Row2);
+                    hv_Line1Row1 = new HTuple(hv_Line2Row1);
                     hv_Line1Column1.Dispose();
                     using (new HDevDisposeHelper())
                     {
-                        hv_Line1Column1 = hv_Line1Column2 - (2 * ExpGetGlobalVar_TCellSize());
+                        hv_Line1Column1 = hv_Line2Column1 - (2 * ExpGetGlobalVar_TCellSize());
                     }
                     hv_Line1Row2.Dispose();
-                    hv_Line1Row2 = new HTuple(hv_Line1Row1);
+                    hv_Line1Row2 = new HTuple(hv_Line2Row2);
                     hv_Line1Column2.Dispose();
                     using (new HDevDisposeHelper())
                     {
-                        hv_Line1Column2 = hv_Line1Column1 - (2 * ExpGetGlobalVar_TCellSize());
+                        hv_Line1Column2 = hv_Line2Column2 - (2 * ExpGetGlobalVar_TCellSize());
                     }
                     hv_Line1Angle.Dispose();
                     HOperatorSet.AngleLx(hv_Line1Row1, hv_Line1Column1, hv_Line1Row2,
