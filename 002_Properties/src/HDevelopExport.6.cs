@@ -668,11 +668,12 @@ public partial class HDevelopExport
                         ho_RegionRest = ExpTmpOutVar_0;
                     }
                     ho_StdCellRegion.Dispose();
-                    // Only the largest piece left after the corner cut counts as the cell. Every
-                    // other piece of the chip becomes CornerRegion.
+                    // Only the largest piece left after the corner cut counts as the cell.
+                    // CornerRegion is the CR_SmallCorner output within the chip, so small pieces
+                    // dropped here remain for the break computation.
                     HOperatorSet.SelectShapeStd(ho_RegionRest, out ho_StdCellRegion, "max_area", 70);
                     ho_CornerRegion.Dispose();
-                    HOperatorSet.Difference(ho_ChipRegion, ho_StdCellRegion, out ho_CornerRegion);
+                    HOperatorSet.Intersection(ho_ChipRegion, ho_StdCornerDiff, out ho_CornerRegion);
                 }
                 else
                 {
@@ -852,8 +853,8 @@ public partial class HDevelopExport
                 CR_CellRegionLines_COPY_1(ho_StdCellRegion, out ho_o_LineL, out ho_o_LineU, out ho_o_LineR,
                     out ho_o_LineD, out ho_CellLines1, hv_Width, hv_Height, out hv_RowCorner, out hv_ColCorner);
                 ho_ChipRemain.Dispose();
-                // In the small-corner path, CornerRegion is everything outside the largest piece.
-                // In the empty case it removes nothing.
+                // In the small-corner path, CornerRegion is the cut corner area. In the empty case
+                // it removes nothing.
                 HOperatorSet.Difference(ho_ChipRegion, ho_CornerRegion, out ho_ChipRemain);
                 ho_RegionDifference1.Dispose();
                 HOperatorSet.Difference(ho_ChipRemain, ho_StdCellRegion, out ho_RegionDifference1);

@@ -616,11 +616,11 @@ public partial class HDevelopExport
                     }
                     ho_StdCellRegion.Dispose();
                     // The largest component left after removing the corners is the cell.
-                    // CornerDiff is everything else in the edge region, including small fragments
-                    // dropped here, not only the CR_SmallCorner output.
+                    // CornerDiff is the CR_SmallCorner output within the edge region, so small
+                    // fragments dropped here remain for the break computation.
                     HOperatorSet.SelectShapeStd(ho_CornerRegion, out ho_StdCellRegion, "max_area", 70);
                     ho_CornerDiff.Dispose();
-                    HOperatorSet.Difference(ho_EdgeRegionRemoveCorner, ho_StdCellRegion, out ho_CornerDiff);
+                    HOperatorSet.Intersection(ho_EdgeRegionRemoveCorner, ho_StdCornerDiff, out ho_CornerDiff);
                 }
                 else
                 {
