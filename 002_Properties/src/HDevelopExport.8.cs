@@ -360,8 +360,8 @@ public partial class HDevelopExport
                     {
                         ho_RegionMove.Dispose();
                         HOperatorSet.MoveRegion(ho_ClickRegion__, out ho_RegionMove, (hv_RowOffset.TupleSelect(
-                            hv_i)) - (hv_RowOffset.TupleSelect(hv_i - 1)), (hv_ColOffset.TupleSelect(
-                            hv_i)) - (hv_ColOffset.TupleSelect(hv_i - 1)));
+                            hv_i)) - ((int)hv_i == 0 ? new HTuple(0) : hv_RowOffset.TupleSelect(hv_i - 1)), (hv_ColOffset.TupleSelect(
+                            hv_i)) - ((int)hv_i == 0 ? new HTuple(0) : hv_ColOffset.TupleSelect(hv_i - 1)));
                     }
                     // The pad size is used when the width is above 1 or i is 0. Otherwise the
                     // largest width and height of any cell are used, which gives a wider search
@@ -825,9 +825,9 @@ public partial class HDevelopExport
                 ho_DilbarSkip.Dispose();
                 // The band between two horizontal erosions of the standard cell forms a frame at
                 // the left and right edges. Example: DistL = [40,60] gives erosion widths 55 and
-                // 175, so the band is about 60 pixels wide on each side. A zero distance gives a
-                // negative width.
-                HOperatorSet.ErosionRectangle1(ho_StdCellRegion, out ho_DilbarSkip, (2 * (hv_DistL_COPY_INP_TMP.TupleMin())) - 25,
+                // 175, so the band is about 60 pixels wide on each side. A width below 1 is
+                // raised to 1.
+                HOperatorSet.ErosionRectangle1(ho_StdCellRegion, out ho_DilbarSkip, (new HTuple(1)).TupleMax2((2 * (hv_DistL_COPY_INP_TMP.TupleMin())) - 25),
                     1);
             }
             using (new HDevDisposeHelper())
@@ -843,8 +843,8 @@ public partial class HDevelopExport
                 ho_DilbarSkip.Dispose();
                 // Does the same vertically with DistU. The mark region is where the horizontal and
                 // vertical bands meet, which is near the cell corners.
-                HOperatorSet.ErosionRectangle1(ho_StdCellRegion, out ho_DilbarSkip, 1, (2 *
-                    (hv_DistU_COPY_INP_TMP.TupleMin())) - 35);
+                HOperatorSet.ErosionRectangle1(ho_StdCellRegion, out ho_DilbarSkip, 1, (new HTuple(1)).TupleMax2((2 *
+                    (hv_DistU_COPY_INP_TMP.TupleMin())) - 35));
             }
             using (new HDevDisposeHelper())
             {
