@@ -283,13 +283,13 @@ public partial class HDevelopExport
                 {
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
-                        hv_AngleL.Dispose();
+                        hv_AngleR.Dispose();
                         HOperatorSet.AngleLx(hv_EdgePointRowR1, hv_EdgePointColR1, hv_Row1 + hv_Row,
-                            (hv_Column1 + hv_Column) + 2, out hv_AngleL);
+                            (hv_Column1 + hv_Column) + 2, out hv_AngleR);
                     }
                     ho_RectangleR.Dispose();
                     HOperatorSet.GenRectangle2(out ho_RectangleR, hv_EdgePointRowR1, hv_EdgePointColR1,
-                        hv_AngleL, 10000, 0.01);
+                        hv_AngleR, 10000, 0.01);
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_RegionClipped1.Dispose();
@@ -298,15 +298,15 @@ public partial class HDevelopExport
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
-                        hv_AngleL.Dispose();
+                        hv_AngleR.Dispose();
                         HOperatorSet.AngleLx(hv_Row1 + hv_Row, (hv_Column1 + hv_Column) + 2, hv_EdgePointRowR2,
-                            hv_EdgePointColR2, out hv_AngleL);
+                            hv_EdgePointColR2, out hv_AngleR);
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_RectangleR.Dispose();
                         HOperatorSet.GenRectangle2(out ho_RectangleR, hv_Row1 + hv_Row, (hv_Column1 + hv_Column) + 2,
-                            hv_AngleL, 10000, 0.01);
+                            hv_AngleR, 10000, 0.01);
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
@@ -399,13 +399,13 @@ public partial class HDevelopExport
                 {
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
-                        hv_AngleL.Dispose();
+                        hv_AngleU.Dispose();
                         HOperatorSet.AngleLx(hv_EdgePointRowU1, hv_EdgePointColU1, (hv_Row1 + hv_Row) - 2,
-                            hv_Column1 + hv_Column, out hv_AngleL);
+                            hv_Column1 + hv_Column, out hv_AngleU);
                     }
                     ho_RectangleU.Dispose();
                     HOperatorSet.GenRectangle2(out ho_RectangleU, hv_EdgePointRowU1, hv_EdgePointColU1,
-                        hv_AngleL, 10000, 0.01);
+                        hv_AngleU, 10000, 0.01);
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_RegionClipped1.Dispose();
@@ -414,15 +414,15 @@ public partial class HDevelopExport
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
-                        hv_AngleL.Dispose();
+                        hv_AngleU.Dispose();
                         HOperatorSet.AngleLx((hv_Row1 + hv_Row) - 2, hv_Column1 + hv_Column, hv_EdgePointRowU2,
-                            hv_EdgePointColU2, out hv_AngleL);
+                            hv_EdgePointColU2, out hv_AngleU);
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_RectangleU.Dispose();
                         HOperatorSet.GenRectangle2(out ho_RectangleU, (hv_Row1 + hv_Row) - 2, hv_Column1 + hv_Column,
-                            hv_AngleL, 10000, 0.01);
+                            hv_AngleU, 10000, 0.01);
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
@@ -510,13 +510,13 @@ public partial class HDevelopExport
                 {
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
-                        hv_AngleL.Dispose();
+                        hv_AngleD.Dispose();
                         HOperatorSet.AngleLx(hv_EdgePointRowD1, hv_EdgePointColD1, (hv_Row1 + hv_Row) + 2,
-                            hv_Column1 + hv_Column, out hv_AngleL);
+                            hv_Column1 + hv_Column, out hv_AngleD);
                     }
                     ho_RectangleD.Dispose();
                     HOperatorSet.GenRectangle2(out ho_RectangleD, hv_EdgePointRowD1, hv_EdgePointColD1,
-                        hv_AngleL, 10000, 0.01);
+                        hv_AngleD, 10000, 0.01);
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_RegionClipped1.Dispose();
@@ -525,15 +525,15 @@ public partial class HDevelopExport
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
-                        hv_AngleL.Dispose();
+                        hv_AngleD.Dispose();
                         HOperatorSet.AngleLx((hv_Row1 + hv_Row) + 2, hv_Column1 + hv_Column, hv_EdgePointRowD2,
-                            hv_EdgePointColD2, out hv_AngleL);
+                            hv_EdgePointColD2, out hv_AngleD);
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_RectangleD.Dispose();
                         HOperatorSet.GenRectangle2(out ho_RectangleD, (hv_Row1 + hv_Row) + 2, hv_Column1 + hv_Column,
-                            hv_AngleL, 10000, 0.01);
+                            hv_AngleD, 10000, 0.01);
                     }
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
