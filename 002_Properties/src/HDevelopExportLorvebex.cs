@@ -397,12 +397,12 @@ public partial class HDevelopExport
             if ((int)(new HTuple(hv_Sort.TupleLength()).TupleGreater(3)) != 0)
             {
               hv_Greater.Dispose();
-              // Only lengths above 10 are kept. When none exceed 10, TupleFind yields -1 and the
-              // whole sorted list stays as it is.
+              // Only lengths above 10 are kept when at least three exceed 10. Otherwise, including
+              // when TupleFind yields -1, the whole sorted list stays as it is.
               HOperatorSet.TupleGreaterElem(hv_Sort, 10, out hv_Greater);
               hv_Index.Dispose();
               HOperatorSet.TupleFind(hv_Greater, 1, out hv_Index);
-              if ((int)(hv_Index.TupleGreater(-1)) != 0)
+              if ((int)((hv_Index.TupleGreater(-1)).TupleAnd(new HTuple(hv_Index.TupleLength()).TupleGreater(2))) != 0)
               {
                 HTuple ExpTmpOutVar_0;
                 HOperatorSet.TupleSelect(hv_Sort, hv_Index, out ExpTmpOutVar_0);
