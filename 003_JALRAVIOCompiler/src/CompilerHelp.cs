@@ -86,11 +86,10 @@ namespace JALRAVIO.Compiler
                 defectClass.CustomAttributes.Add(new CodeAttributeDeclaration("Serializable"));
 
                 SetObjPropertyValue(defect, defectCon);
-                // If any flow fails to generate, the exception is swallowed. The defect keeps only
-                // the flows added before the failure and no error is reported.
+                // If any flow fails to generate, the exception is passed on to the caller.
                 try
                 {
-                    foreach (var item in defect.Flows)
+                    foreach (var item in defect.Flows ?? new List<VOperatorFlow>())
                     {
                         var codeItem = GetMemberType(item);
                         defectClass.Members.Add(codeItem);
@@ -102,6 +101,7 @@ namespace JALRAVIO.Compiler
                 }
                 catch (Exception)
                 {
+                    throw;
                 }
 
                 recipeClass.Members.Add(defectClass);
