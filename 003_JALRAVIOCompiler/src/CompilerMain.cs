@@ -258,8 +258,9 @@ namespace JALRAVIO.Compiler
             {
                 foreach (VOperatorDefect defect in Defects)
                 {
-                    // defect.Flows is passed on as it is; Excute loops over it without a null
-                    // check.
+                    // A defect without Flows is skipped; Excute loops over the list without a
+                    // null check.
+                    if (defect.Flows == null) continue;
                     string ss = Excute(defect.Flows);
                     if (ss.Length > 0)
                     {

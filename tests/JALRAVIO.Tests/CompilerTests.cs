@@ -56,12 +56,14 @@ namespace JALRAVIO.Tests
 			((VOperatorIF)flow.Steps[0]).False.Add(new VOperatorIF() { OperatorType = EOperatorType.NoPass });
 			var recipe = new VOperatorRecipe() { Name = "Good", VisonDefParam = { new EditParamItem() { Label = "Gap", Value = "2" } } };
 			recipe.Defects.Add(new VOperatorDefect() { Name = "Crack", Type = "Cell:Crack", Flows = { flow } });
+			recipe.Defects.Add(new VOperatorDefect() { Name = "Stain", Type = "Cell:Stain", Flows = null });
 			Compiler(recipe).Excute();
 			Assert.Equal(new[] { 1, 0 }, recipe.ImagesUsed);
 
 			var type = Assembly.LoadFile(Path.GetFullPath("Recipe/CellType/Good/Recipe.dll")).GetType("VI.Recipe.Recipe");
 			var compiled = (RecipeBase)Activator.CreateInstance(type);
 			Assert.Equal(2, compiled.VisonDefParam[0].ToDouble);
+			Assert.Empty(compiled.Defects[1].Flows);
 			FlowBase run = compiled.Defects[0].Flows[0];
 			HOperatorSet.GenEmptyObj(out HObject image);
 			var images = new Dictionary<string, InitHObject>() { { "EL_Gray", new InitHObject() { Image = image } } };
