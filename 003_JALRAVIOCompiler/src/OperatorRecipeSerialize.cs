@@ -30,9 +30,10 @@ namespace JALRAVIO.Compiler
                     case "object":
                         break;
                 }
-                // Every parameter value is written in list order, outputs included, and a null
-                // Value is not guarded. Output parameters are then written a second time in their
-                // "out Type Value" form.
+                // Every input parameter value is written in list order, and a null Value is not
+                // guarded. Output parameters are written afterwards in their "out Type Value" form.
+                if (item.Direction == System.CodeDom.FieldDirection.Out)
+                    continue;
                 datas += item.Value.ToString() + ",";
 
             }
@@ -88,11 +89,11 @@ namespace JALRAVIO.Compiler
                                 var result = item.Split();
                                 if (result.Length == 3)
                                 {
-                                    entity.Params.Add(new ParamEntity() {  Type = result[1].Trim(), Value = result[2].Trim() });
+                                    entity.Params.Add(new ParamEntity() {  Type = result[1].Trim(), Value = result[2].Trim(), Direction = System.CodeDom.FieldDirection.Out });
                                 }
                                 else if (result.Length == 2)
                                 {
-                                    entity.Params.Add(new ParamEntity() { Type = "Region", Value = result[1].Trim() });
+                                    entity.Params.Add(new ParamEntity() { Type = "Region", Value = result[1].Trim(), Direction = System.CodeDom.FieldDirection.Out });
                                 }
                                 else
                                 {
