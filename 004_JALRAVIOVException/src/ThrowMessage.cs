@@ -6,10 +6,6 @@ namespace JALRAVIO.VException
 {
     public class ThrowMessage:Exception
     {
-        /// <summary>
-        /// Computed once from the first caller's file path and then reused for every later call.
-        /// </summary>
-        static string path = null;
         public static  string Splite = "JALRAVIO.";
         public ThrowMessage(string Mess) : base(Mess)
         {
@@ -22,6 +18,7 @@ namespace JALRAVIO.VException
         public static ThrowMessage TipMessage( string Message, Exception inner = null, int ID = 0,
           [CallerMemberName]string Name = null, [CallerFilePath]string sourceFilePath = "", [CallerLineNumber]int Line = 0)
         {
+            string path = null;
             if (path == null)
             {
                 path = "";
