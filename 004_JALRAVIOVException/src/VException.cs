@@ -7,10 +7,6 @@ namespace JALRAVIO.VException
 
     public class VException:Exception,IDisposable
     {
-        /// <summary>
-        /// Set once, on the first call to New, from that caller's source path.
-        /// </summary>
-        static string path = null;
         public static string Splite = "JALRAVIO.";
         public VException()
         {
@@ -28,6 +24,7 @@ namespace JALRAVIO.VException
         public static VException New(string Message, Exception inner=null,int ID=0, [CallerMemberName]string Name=null,[CallerFilePath]string sourceFilePath="", [CallerLineNumber]int Line = 0)
         {
           
+            string path = null;
             if (path == null)
             {
                 path = "";

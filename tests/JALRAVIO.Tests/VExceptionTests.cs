@@ -34,7 +34,7 @@ namespace JALRAVIO.Tests
 			Assert.Matches(@"^\[P:[^\]]*\]\[L:\d+\]\[N:MessagesCarryPlaceAndLocalTextOfTheirKey\]:缺省文本$", vison.Message);
 			Assert.Equal("缺省文本", ThrowMessage.TipMessage("缺省文本", null, 7).Message);
 
-			// Each type keeps the place of its own first caller, so each has its own key.
+			// The key is the caller's place, member and ID.
 			string key = Prefix(plain.Message) + ".MessagesCarryPlaceAndLocalTextOfTheirKey.7";
 			string visonKey = Prefix(vison.Message) + ".MessagesCarryPlaceAndLocalTextOfTheirKey.7";
 			WithTable(key + "=translated\n" + visonKey + "=translated", () =>
