@@ -7,11 +7,6 @@ namespace JALRAVIO.VException
 
     public class VisonException : Exception
     {
-        /// <summary>
-        /// Cached after the first call to New and shared by all later calls, whatever file they
-        /// come from.
-        /// </summary>
-        static string path = null;
         public static string Splite = "JALRAVIO.";
         public VisonException()
         {
@@ -28,6 +23,7 @@ namespace JALRAVIO.VException
         /// </summary>
         public static VisonException New(string Message, Exception inner=null,int ID=0, [CallerMemberName]string Name=null,[CallerFilePath]string sourceFilePath="", [CallerLineNumber]int Line = 0)
         {
+            string path = null;
             if (path == null)
             {
                 path = "";
