@@ -238,15 +238,15 @@ public partial class HDevelopExport
                         ho_Rectangle.Dispose();
                         HOperatorSet.ShapeTrans(ho_Intersection, out ho_Rectangle, "rectangle1");
                         ho_ErodedRectangle.Dispose();
-                        // This erosion is 3x1, while the first-point fallback above uses 1x3.
-                        HOperatorSet.ErosionRectangle1(ho_Rectangle, out ho_ErodedRectangle, 3, 
-                            1);
+                        // This erosion is 1x3, the same as in the first-point fallback above.
+                        HOperatorSet.ErosionRectangle1(ho_Rectangle, out ho_ErodedRectangle, 1, 
+                            3);
                         ho_Difference.Dispose();
                         HOperatorSet.Difference(ho_Intersection, ho_ErodedRectangle, out ho_Difference);
                         {
                             HObject ExpTmpOutVar_0;
-                            HOperatorSet.ClosingRectangle1(ho_Difference, out ExpTmpOutVar_0, 1, 
-                                31);
+                            HOperatorSet.ClosingRectangle1(ho_Difference, out ExpTmpOutVar_0, 31, 
+                                1);
                             ho_Difference.Dispose();
                             ho_Difference = ExpTmpOutVar_0;
                         }
