@@ -786,15 +786,6 @@ public partial class HDevelopExport
             AddObjectToVec(ho_RegionEdgeL, "region", 1, "RegEdgeL", (hv_CropR12.TupleConcat(
                 hv_CropC12)).TupleConcat(0.5));
           }
-          using (HDevDisposeHelper dh = new HDevDisposeHelper())
-          {
-            // The crop origin is appended here, and again after the switch. A completed side
-            // branch therefore adds the origin pair twice to o_TupleValue.
-            HTuple ExpTmpLocalVar_o_TupleValue = (hv_o_TupleValue.TupleConcat(
-                hv_CropR12)).TupleConcat(hv_CropC12);
-            hv_o_TupleValue.Dispose();
-            hv_o_TupleValue = ExpTmpLocalVar_o_TupleValue;
-          }
           ho_EmptyRegion.Dispose();
           HOperatorSet.GenEmptyRegion(out ho_EmptyRegion);
           // The origin is also stored under side-specific keys, so later steps can read it by
@@ -1194,10 +1185,9 @@ public partial class HDevelopExport
           hv_Mean.Dispose(); hv_Deviation.Dispose();
           HOperatorSet.Intensity(ho_RegionInter, ho_ImageVR, out hv_Mean, out hv_Deviation);
           ho_RegionRest.Dispose();
-          // On this side, the fill region is defined with RegionInter rather than
-          // RegionDifference, so the bright structures keep their original values instead of being
-          // filled with the mean.
-          HOperatorSet.Difference(ho_ImageVR, ho_RegionInter, out ho_RegionRest);
+          // All pixels outside the kept area, including the bright structures, are filled with
+          // the mean.
+          HOperatorSet.Difference(ho_ImageVR, ho_RegionDifference, out ho_RegionRest);
           HOperatorSet.OverpaintRegion(ho_ImageVR, ho_RegionRest, hv_Mean, "fill");
           ho_ImageZoomV.Dispose();
           HOperatorSet.ZoomImageFactor(ho_ImageVR, out ho_ImageZoomV, 0.5, 0.5, "constant");
