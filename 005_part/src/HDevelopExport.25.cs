@@ -137,6 +137,9 @@ public partial class HDevelopExport
               ho_C4_AndLine_KeypointDilation.Dispose();
               HOperatorSet.DilationRectangle1(ho_C2_Column_ZoomImage, out ho_C4_AndLine_KeypointDilation, 
                   25, 17);
+              HOperatorSet.ZoomRegion(ho_RegionLines, out ExpTmpOutVar_0, 0.25, 0.25);
+              ho_RegionLines.Dispose();
+              ho_RegionLines = ExpTmpOutVar_0;
               ho_C3_AndL_S_Union10.Dispose();
               HOperatorSet.Difference(ho_RegionLines, ho_C4_AndLine_KeypointDilation, out ho_C3_AndL_S_Union10);
               HOperatorSet.OpeningRectangle1(ho_C3_AndL_S_Union10, out ExpTmpOutVar_0, 
