@@ -129,6 +129,24 @@ public partial class HDevelopExport
             HOperatorSet.ErosionRectangle1(ho_RegionCell, out ho_RegionOut, 5, 5);
             ho_RegionFingers.Dispose();
             HOperatorSet.Intersection(ho_Region, ho_RegionOut, out ho_RegionFingers);
+            ho_ImageR.Dispose();
+            ho_ImageG.Dispose();
+            ho_ImageB.Dispose();
+            ho_RegionOut.Dispose();
+            ho_RegionOut1.Dispose();
+            ho_ImageSmooth.Dispose();
+            ho_ImageGold.Dispose();
+            ho_ImageOpening.Dispose();
+            ho_ImageBackground.Dispose();
+            ho_ImageMedianmean.Dispose();
+            ho_ImageMuldiv.Dispose();
+            ho_ImageAdd.Dispose();
+            ho_ImageOpening2.Dispose();
+            ho_Region.Dispose();
+            tor.Dispose();
+
+            hv_ThresEroOpening.Dispose();
+            hv_BeginRedGold.Dispose();
         }
         catch (HalconException HDevExpDefaultException1)
         {
