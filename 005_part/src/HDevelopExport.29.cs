@@ -584,6 +584,47 @@ public partial class HDevelopExport
         ho_RegionFingers.Dispose();
         ho_RegionFingers = ExpTmpOutVar_0;
       }
+      ho_Bkgd_Open.Dispose();
+      ho_Cell_Dark_Ero.Dispose();
+      ho_Fingers.Dispose();
+      ho_Open_glass_base.Dispose();
+      ho_RegionIntersection.Dispose();
+      ho_Cell_Ero.Dispose();
+      ho_ImaR4.Dispose();
+      ho_ImaR4_pf.Dispose();
+      ho_Region_Gray.Dispose();
+      ho_Region_Rot.Dispose();
+      ho_Cells.Dispose();
+      ho_Rectangle.Dispose();
+      ho_Region_Bin.Dispose();
+      ho_Fingers2.Dispose();
+      ho_Cell_Inner.Dispose();
+      ho_Bright_Region.Dispose();
+      ho_Rectangle2.Dispose();
+      ho_Crossings.Dispose();
+      ho_External_Fingers.Dispose();
+      ho_Rectangle3.Dispose();
+      ho_Intersection_Up_and_Down.Dispose();
+      ho_Background.Dispose();
+      ho_Cell_Middle.Dispose();
+      ho_SelectedRegions.Dispose();
+      ho_Noise_Line.Dispose();
+      ho_New_Region.Dispose();
+      ho_Fingers_Dilated.Dispose();
+
+      hv_GrayUp.Dispose();
+      hv_GrayDown.Dispose();
+      hv_Row.Dispose();
+      hv_Column.Dispose();
+      hv_Phi.Dispose();
+      hv_Length1.Dispose();
+      hv_Length2.Dispose();
+      hv_Deg.Dispose();
+      hv_Number.Dispose();
+      hv_Rect2Phi.Dispose();
+      hv_MedAngle.Dispose();
+
+      return;
     }
     catch (HalconException HDevExpDefaultException)
     {
