@@ -743,6 +743,8 @@ public partial class HDevelopExport
         }
         hv_Width.Dispose(); hv_Height.Dispose();
         HOperatorSet.GetImageSize(ho_RegionObjErod_02_mod, out hv_Width, out hv_Height);
+        hv_Row_01.Dispose(); hv_Row_01 = new HTuple();
+        hv_Row_02.Dispose(); hv_Row_02 = new HTuple();
         using (new HDevDisposeHelper())
         {
           ho_Rectangle_01.Dispose();
@@ -825,6 +827,10 @@ public partial class HDevelopExport
               );
         }
       }
+      hv_Number.Dispose();
+      HOperatorSet.CountObj(ho_RegCellZoom_Connection, out hv_Number);
+      if ((int)(new HTuple(hv_Number.TupleGreater(1))) != 0)
+      {
       ho_RegCellZoom_Select.Dispose();
       // Object 2 of the column-sorted vertical lines is the second line from the left. Its top and
       // bottom caps give corner slots 2 and 3.
@@ -1079,6 +1085,8 @@ public partial class HDevelopExport
         }
         hv_Width.Dispose(); hv_Height.Dispose();
         HOperatorSet.GetImageSize(ho_RegionObjErod_02_mod, out hv_Width, out hv_Height);
+        hv_Row_01.Dispose(); hv_Row_01 = new HTuple();
+        hv_Row_02.Dispose(); hv_Row_02 = new HTuple();
         using (new HDevDisposeHelper())
         {
           ho_Rectangle_01.Dispose();
@@ -1388,6 +1396,8 @@ public partial class HDevelopExport
         }
         hv_Width.Dispose(); hv_Height.Dispose();
         HOperatorSet.GetImageSize(ho_RegionObjErod_02_mod, out hv_Width, out hv_Height);
+        hv_Row_01.Dispose(); hv_Row_01 = new HTuple();
+        hv_Row_02.Dispose(); hv_Row_02 = new HTuple();
         using (new HDevDisposeHelper())
         {
           ho_Rectangle_01.Dispose();
@@ -1469,6 +1479,7 @@ public partial class HDevelopExport
           hv_TupPian[3] = (((hv_Row - ((hv_Row_01 + hv_Row_02).TupleAbs() / 2.0))).TupleAbs()
               );
         }
+      }
       }
       hv_x.Dispose();
       // Keeps only the slots a corner actually wrote. For example, {-1, 1.5, -1, 0.5} leaves {1.5,
