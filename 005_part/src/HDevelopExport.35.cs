@@ -205,8 +205,8 @@ public partial class HDevelopExport
       }
       hv_Number.Dispose();
       HOperatorSet.CountObj(ho_RegionObjDifLR, out hv_Number);
-      // With zero components, neither branch assigns a new region, so the selection from earlier
-      // in the method stays in use.
+      // With zero components, neither branch assigns a new region, so the region stays empty and
+      // the corner is not measured.
       if ((int)(new HTuple(hv_Number.TupleGreater(1))) != 0)
       {
         ho_RegionObjSelectLeft.Dispose();
@@ -549,6 +549,8 @@ public partial class HDevelopExport
         ho_RegionObjDifLR.Dispose();
         ho_RegionObjDifLR = ExpTmpOutVar_0;
       }
+      ho_RegionObjSelectLeft.Dispose();
+      HOperatorSet.GenEmptyRegion(out ho_RegionObjSelectLeft);
       hv_Number.Dispose();
       HOperatorSet.CountObj(ho_RegionObjDifLR, out hv_Number);
       if ((int)(new HTuple(hv_Number.TupleGreater(1))) != 0)
@@ -897,6 +899,8 @@ public partial class HDevelopExport
         ho_RegionObjDifLR.Dispose();
         ho_RegionObjDifLR = ExpTmpOutVar_0;
       }
+      ho_RegionObjSelectLeft.Dispose();
+      HOperatorSet.GenEmptyRegion(out ho_RegionObjSelectLeft);
       hv_Number.Dispose();
       HOperatorSet.CountObj(ho_RegionObjDifLR, out hv_Number);
       if ((int)(new HTuple(hv_Number.TupleGreater(1))) != 0)
@@ -1204,6 +1208,8 @@ public partial class HDevelopExport
         ho_RegionObjDifLR.Dispose();
         ho_RegionObjDifLR = ExpTmpOutVar_0;
       }
+      ho_RegionObjSelectLeft.Dispose();
+      HOperatorSet.GenEmptyRegion(out ho_RegionObjSelectLeft);
       hv_Number.Dispose();
       HOperatorSet.CountObj(ho_RegionObjDifLR, out hv_Number);
       if ((int)(new HTuple(hv_Number.TupleGreater(1))) != 0)

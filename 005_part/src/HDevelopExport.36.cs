@@ -20,8 +20,8 @@ public partial class HDevelopExport
     HObject ho_ObjectSelected, ho_RegionDilation1, ho_RegionErosion4;
     HObject ho_ObjectSelected1, ho_ObjectSelected2, ho_RegionErosion2;
     HObject ho_RegionIntersection;
-    // Starts empty and is only reassigned when a band yields at least one piece. If a band yields
-    // none, this keeps the region chosen for the previous corner.
+    // Starts empty, is set when a band yields at least one piece, and is emptied after each
+    // corner. If a band yields none, that corner is not measured.
     HObject ho_LaserPianDate = null;
     HObject ho_RegionMoved, ho_RegCellPart, ho_ImageDomain, ho_RegLineVPart;
     HObject ho_ImagePart, ho_RegCellMoved, ho_LaserPianMoved, ho_RegLineVMoved;
@@ -164,8 +164,7 @@ public partial class HDevelopExport
       {
         HObject ExpTmpOutVar_0;
         // Sorting by column makes object 1 the left side, used here, and object 2 the right side,
-        // used at line 735. If fewer than two pieces survive, the later selection has nothing to
-        // take.
+        // used at line 735. If fewer than two pieces survive, the right-side corners are skipped.
         HOperatorSet.SortRegion(ho_RegionDilation, out ExpTmpOutVar_0, "first_point",
           "true", "column");
         ho_RegionDilation.Dispose();
@@ -232,7 +231,7 @@ public partial class HDevelopExport
       hv_Number2.Dispose();
       HOperatorSet.CountObj(ho_RegionIntersection, out hv_Number2);
       // hv_i_Num chooses among two or more candidates. With exactly one candidate, that one is
-      // taken whatever hv_i_Num is. With none, the previous region is kept.
+      // taken whatever hv_i_Num is. With none, the region stays empty.
       if ((int)(new HTuple(hv_Number2.TupleGreater(1))) != 0)
       {
         ho_LaserPianDate.Dispose();
@@ -448,8 +447,7 @@ public partial class HDevelopExport
           out hv_ColumnEdgeSecond, out hv_AmplitudeSecond, out hv_IntraDistance,
           out hv_InterDistance);
         HOperatorSet.CloseMeasure(hv_MeasureHandle);
-        // Without a pair this point is not set, and the corner can only be measured if hv_RowBegin
-        // already holds a value.
+        // Without a pair this point is not set, and the corner is not measured.
         if ((int)(new HTuple((new HTuple(hv_RowEdgeSecond.TupleLength())).TupleGreater(0))) != 0)
         {
           hv_RowBegin.Dispose();
@@ -523,6 +521,12 @@ public partial class HDevelopExport
             ;
         }
       }
+      hv_RowBegin.Dispose();
+      hv_RowBegin = new HTuple();
+      hv_RowEnd.Dispose();
+      hv_RowEnd = new HTuple();
+      ho_LaserPianDate.Dispose();
+      HOperatorSet.GenEmptyRegion(out ho_LaserPianDate);
       ho_RegionErosion3.Dispose();
       HOperatorSet.ErosionRectangle1(ho_ObjectSelected2, out ho_RegionErosion3, 1,
         17);
@@ -812,6 +816,16 @@ public partial class HDevelopExport
             ;
         }
       }
+      hv_RowBegin.Dispose();
+      hv_RowBegin = new HTuple();
+      hv_RowEnd.Dispose();
+      hv_RowEnd = new HTuple();
+      ho_LaserPianDate.Dispose();
+      HOperatorSet.GenEmptyRegion(out ho_LaserPianDate);
+      hv_Number2.Dispose();
+      HOperatorSet.CountObj(ho_RegionDilation, out hv_Number2);
+      if ((int)(new HTuple(hv_Number2.TupleGreater(1))) != 0)
+      {
       ho_ObjectSelected.Dispose();
       // The same steps repeat for the right vertical piece, with column offsets mirrored.
       HOperatorSet.SelectObj(ho_RegionDilation, out ho_ObjectSelected, 2);
@@ -1129,6 +1143,12 @@ public partial class HDevelopExport
             ;
         }
       }
+      hv_RowBegin.Dispose();
+      hv_RowBegin = new HTuple();
+      hv_RowEnd.Dispose();
+      hv_RowEnd = new HTuple();
+      ho_LaserPianDate.Dispose();
+      HOperatorSet.GenEmptyRegion(out ho_LaserPianDate);
       ho_RegionErosion3.Dispose();
       HOperatorSet.ErosionRectangle1(ho_ObjectSelected4, out ho_RegionErosion3, 1,
         17);
@@ -1419,6 +1439,7 @@ public partial class HDevelopExport
           hv_Number[3] = (hv_Row2 - ((hv_RowBegin + hv_RowEnd).TupleAbs()) / 2.0).TupleAbs()
             ;
         }
+      }
       }
       hv_Mask.Dispose();
       // Only the measured corners enter the statistics. If none was measured, the output is two
