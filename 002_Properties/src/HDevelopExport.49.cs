@@ -151,6 +151,10 @@ public partial class HDevelopExport
       {
       VecRegionInfo.Clear();
       }
+      using (HDevDisposeHelper dh = new HDevDisposeHelper())
+      {
+      VecTuple.Clear();
+      }
       ho_ImageDefault.Dispose();
       // The default image is a constant 128x128 byte image overpainted with a single gray value.
       // It marks an output slot that no step filled.

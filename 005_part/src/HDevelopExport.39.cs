@@ -163,6 +163,10 @@ public partial class HDevelopExport
 				{
 					VecRegionInfo.Clear();
 				}
+				using (HDevDisposeHelper dh = new HDevDisposeHelper())
+				{
+					VecTuple.Clear();
+				}
 				ho_ImageInit.Dispose();
 				// The placeholder image is 128x128 bytes with the value 50. It fills every image
 				// slot that no stage writes, and it replaces empty slots at collection time.
@@ -1005,8 +1009,8 @@ public partial class HDevelopExport
 				hv_o_TupValue.Dispose();
 				hv_o_TupValue = new HTuple(hv_TupValue);
 				hv_o_TupDetectFlag.Dispose();
-				// The detect flag returned is 0 on this path.
-				hv_o_TupDetectFlag = 0;
+				// The detect flag returned is the DetectFlag computed above.
+				hv_o_TupDetectFlag = new HTuple(hv_DetectFlag);
 				ho_ImageInit.Dispose();
 				ho_RegionInit.Dispose();
 				ho_TupleObject.Dispose();
