@@ -616,14 +616,14 @@ public partial class HDevelopExport
             using (new HDevDisposeHelper())
             {
                 ho_RegionThres1.Dispose();
-                // Slot 7 uses the same 25x1 and 1x125 images as slot 6, but with a different scale
-                // and a 51 wide, 11 tall growth.
-                HOperatorSet.Threshold(ho_ImaRU_25x1, out ho_RegionThres1, (128 + (hv_DAreaA * hv_Factor)).TupleMin2(255), 255);
+                // Slot 7 pairs the 1x25 and 125x1 images, the transposed shapes of slot 6, with a
+                // different scale and a 51 wide, 11 tall growth.
+                HOperatorSet.Threshold(ho_ImaRU_1x25, out ho_RegionThres1, (128 + (hv_DAreaA * hv_Factor)).TupleMin2(255), 255);
             }
             using (new HDevDisposeHelper())
             {
                 ho_RegionThres2.Dispose();
-                HOperatorSet.Threshold(ho_ImaRU_1x125, out ho_RegionThres2, (128 + (hv_DAreaA * hv_Factor)).TupleMin2(255), 255);
+                HOperatorSet.Threshold(ho_ImaRU_125x1, out ho_RegionThres2, (128 + (hv_DAreaA * hv_Factor)).TupleMin2(255), 255);
             }
             ho_RegionBoth.Dispose();
             HOperatorSet.Intersection(ho_RegionThres1, ho_RegionThres2, out ho_RegionBoth);
