@@ -292,8 +292,8 @@ public partial class HDevelopExport
       ho_SelectedRegions.Dispose();
       HOperatorSet.SelectShape(ho_ConnectedRegions, out ho_SelectedRegions, "area", 
           "and", 1, 99999);
-      ho_RegionUnion1.Dispose();
-      HOperatorSet.Union1(ho_SelectedRegions, out ho_RegionUnion1);
+      ho_RegionUnion.Dispose();
+      HOperatorSet.Union1(ho_SelectedRegions, out ho_RegionUnion);
       ho_RegionIntersection.Dispose();
       ho_RegionIntersection1.Dispose();
       ho_ConnectedRegions.Dispose();
