@@ -924,8 +924,14 @@ public partial class HDevelopExport
         ho_o_RegionPart = ExpTmpOutVar_0;
         }
       }
-      // o_RegionPart is cleared here, so the regions from flags 4 and 5 are thrown away before the
-      // final output is built. Only their flags remain, and only flag 6's region reaches o_Region.
+      // The regions from flags 4 and 5 are added to o_Region here. o_RegionPart is then cleared,
+      // so from here on it gathers only flag 6's region.
+      {
+      HObject ExpTmpOutVar_0;
+      concat_region(ho_o_RegionPart, ho_o_Region, out ExpTmpOutVar_0);
+      ho_o_Region.Dispose();
+      ho_o_Region = ExpTmpOutVar_0;
+      }
       ho_o_RegionPart.Dispose();
       HOperatorSet.GenEmptyRegion(out ho_o_RegionPart);
       using (new HDevDisposeHelper())
