@@ -1637,6 +1637,15 @@ public void Test_C4_Seban_3_0 (HObject ho_ImageList, HObject ho_RegionList,
         HOperatorSet.AreaCenter(ho_Light, out hv_Area, out hv_Row, out hv_Column);
         if ((int)(new HTuple(hv_Area.TupleGreater(0))) != 0)
         {
+            if (hv_DetectFlag == null)
+                hv_DetectFlag = new HTuple();
+            hv_DetectFlag[10] = 1;
+            {
+            HObject ExpTmpOutVar_0;
+            HOperatorSet.Union2(ho_o_Region, ho_Light, out ExpTmpOutVar_0);
+            ho_o_Region.Dispose();
+            ho_o_Region = ExpTmpOutVar_0;
+            }
         }
 
         // (- 亮断-11 -)
@@ -2021,12 +2030,6 @@ public void Test_C4_Seban_3_0 (HObject ho_ImageList, HObject ho_RegionList,
             ho_o_Region.Dispose();
             ho_o_Region = ExpTmpOutVar_0;
             }
-        }
-        {
-        HObject ExpTmpOutVar_0;
-        HOperatorSet.ZoomRegion(ho_o_Region, out ExpTmpOutVar_0, 4, 4);
-        ho_o_Region.Dispose();
-        ho_o_Region = ExpTmpOutVar_0;
         }
 
         // (- 亮断-14 -)
