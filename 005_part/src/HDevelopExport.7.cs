@@ -200,7 +200,8 @@ public partial class HDevelopExport
             ho_RegionDifference3.Dispose();
             // The shift direction points into the chip on each side: +15 columns here, -15 columns
             // on the right, +15 rows on top and -15 rows on the bottom. The union of the fitted
-            // line and its shifted copy, closed with a 20x10 rectangle, fills the 15-pixel strip
+            // line and its shifted copy, closed with a 20x10 rectangle (10x20 on the top and
+            // bottom), fills the 15-pixel strip
             // between them. Only bright pixels that fall inside this inner strip can be removed in
             // the next steps. Bright pixels on the outer side of the fitted line are never
             // removed.
@@ -664,8 +665,8 @@ public partial class HDevelopExport
             HOperatorSet.Union2(ho_RectangleU, ho_RegionDifference3, out ho_RegionUnion1);
             {
                 HObject ExpTmpOutVar_0;
-                HOperatorSet.ClosingRectangle1(ho_RegionUnion1, out ExpTmpOutVar_0, 20, 
-                    10);
+                HOperatorSet.ClosingRectangle1(ho_RegionUnion1, out ExpTmpOutVar_0, 10, 
+                    20);
                 ho_RegionUnion1.Dispose();
                 ho_RegionUnion1 = ExpTmpOutVar_0;
             }
@@ -874,8 +875,8 @@ public partial class HDevelopExport
             HOperatorSet.Union2(ho_RectangleD, ho_RegionDifference3, out ho_RegionUnion1);
             {
                 HObject ExpTmpOutVar_0;
-                HOperatorSet.ClosingRectangle1(ho_RegionUnion1, out ExpTmpOutVar_0, 20, 
-                    10);
+                HOperatorSet.ClosingRectangle1(ho_RegionUnion1, out ExpTmpOutVar_0, 10, 
+                    20);
                 ho_RegionUnion1.Dispose();
                 ho_RegionUnion1 = ExpTmpOutVar_0;
             }
