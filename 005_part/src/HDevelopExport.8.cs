@@ -929,7 +929,7 @@ public partial class HDevelopExport
 							ho_RegionUnion2 = ExpTmpOutVar_0;
 						}
 						ho_RegionDilation1.Dispose();
-						HOperatorSet.ErosionRectangle1(ho_RegionLines, out ho_RegionDilation1, 151, 1);
+						HOperatorSet.DilationRectangle1(ho_RegionLines, out ho_RegionDilation1, 151, 1);
 						ho_RegionDilation5.Dispose();
 						HOperatorSet.DilationRectangle1(ho_RegionUnion2, out ho_RegionDilation5, 311, 1);
 						{
