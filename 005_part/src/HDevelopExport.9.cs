@@ -748,7 +748,7 @@ public partial class HDevelopExport
       using (new HDevDisposeHelper())
       {
         AddObjectToVec(ho_RegionLineHOut, "region", 1, "RegC32StdH", 
-            new HTuple(0).TupleConcat(0).TupleConcat(0.5));
+            new HTuple(-1).TupleConcat(-1).TupleConcat(0.5));
       }
 
       ho_GaoShuImage.Dispose();
