@@ -328,7 +328,7 @@ public partial class HDevelopExport
       hv_gDataNames = new HTuple(ExpGetGlobalVar_C5_Names());
       //
       hv_Index = 1;
-      for (; (int)hv_Index <= (int)0; hv_Index = (int)hv_Index + 1)
+      for (; (int)hv_Index <= (int)(new HTuple(hv_i_TSelMeasureItem_COPY_INP_TMP.TupleLength())); hv_Index = (int)hv_Index + 1)
       {
         hv_tSelMeasureItem.Dispose();
         using (new HDevDisposeHelper())
