@@ -54,6 +54,7 @@ public partial class HDevelopExport
     HTuple hv_ColMea3 = new HTuple(), hv_Median = new HTuple();
     HTuple hv_Max = new HTuple(), hv_WangDuanDis = new HTuple();
     HTuple hv_Distance = new HTuple(), hv_Exception = new HTuple();
+    HTuple hv_RowProbe3 = new HTuple(), hv_ColProbe3 = new HTuple();
     // Initialize local and output iconic variables 
     HOperatorSet.GenEmptyObj(out ho_Image1);
     HOperatorSet.GenEmptyObj(out ho_RegionNZoom);
@@ -524,18 +525,20 @@ public partial class HDevelopExport
           HOperatorSet.ClipRegion(ho_SmallSelPian, out ho_o_Region9, 0, hv_ColCenter-50, 
               500, hv_ColCenter-50);
           }
-          hv_AreaMea.Dispose(); hv_RowMea2.Dispose(); hv_ColMea2.Dispose();
-          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowMea2, out hv_ColMea2);
+          hv_AreaMea.Dispose(); hv_RowProbe3.Dispose(); hv_ColProbe3.Dispose();
+          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowProbe3, out hv_ColProbe3);
+          hv_RowMea3.Dispose();
+          hv_RowMea3 = new HTuple();
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           ho_MeaRectangle.Dispose();
-          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3);
           }
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           hv_MeasureHandle.Dispose();
-          HOperatorSet.GenMeasureRectangle2(hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenMeasureRectangle2(hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3, hv_Width, hv_Height, "nearest_neighbor", out hv_MeasureHandle);
           }
           hv_RowEdgeFirst.Dispose(); hv_ColumnEdgeFirst.Dispose(); hv_AmplitudeFirst.Dispose(); hv_RowEdgeSecond.Dispose();
@@ -881,18 +884,20 @@ public partial class HDevelopExport
           HOperatorSet.ClipRegion(ho_SmallSelPian, out ho_o_Region9, 0, hv_ColCenter+50, 
               500, hv_ColCenter+50);
           }
-          hv_AreaMea.Dispose(); hv_RowMea2.Dispose(); hv_ColMea2.Dispose();
-          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowMea2, out hv_ColMea2);
+          hv_AreaMea.Dispose(); hv_RowProbe3.Dispose(); hv_ColProbe3.Dispose();
+          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowProbe3, out hv_ColProbe3);
+          hv_RowMea3.Dispose();
+          hv_RowMea3 = new HTuple();
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           ho_MeaRectangle.Dispose();
-          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3);
           }
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           hv_MeasureHandle.Dispose();
-          HOperatorSet.GenMeasureRectangle2(hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenMeasureRectangle2(hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3, hv_Width, hv_Height, "nearest_neighbor", out hv_MeasureHandle);
           }
           hv_RowEdgeFirst.Dispose(); hv_ColumnEdgeFirst.Dispose(); hv_AmplitudeFirst.Dispose(); hv_RowEdgeSecond.Dispose();
@@ -1230,18 +1235,20 @@ public partial class HDevelopExport
           HOperatorSet.ClipRegion(ho_SmallSelPian, out ho_o_Region9, 0, hv_ColCenter+50, 
               500, hv_ColCenter+50);
           }
-          hv_AreaMea.Dispose(); hv_RowMea2.Dispose(); hv_ColMea2.Dispose();
-          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowMea2, out hv_ColMea2);
+          hv_AreaMea.Dispose(); hv_RowProbe3.Dispose(); hv_ColProbe3.Dispose();
+          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowProbe3, out hv_ColProbe3);
+          hv_RowMea3.Dispose();
+          hv_RowMea3 = new HTuple();
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           ho_MeaRectangle.Dispose();
-          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3);
           }
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           hv_MeasureHandle.Dispose();
-          HOperatorSet.GenMeasureRectangle2(hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenMeasureRectangle2(hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3, hv_Width, hv_Height, "nearest_neighbor", out hv_MeasureHandle);
           }
           hv_RowEdgeFirst.Dispose(); hv_ColumnEdgeFirst.Dispose(); hv_AmplitudeFirst.Dispose(); hv_RowEdgeSecond.Dispose();
@@ -1577,18 +1584,20 @@ public partial class HDevelopExport
           HOperatorSet.ClipRegion(ho_SmallSelPian, out ho_o_Region9, 0, hv_ColCenter-50, 
               500, hv_ColCenter-50);
           }
-          hv_AreaMea.Dispose(); hv_RowMea2.Dispose(); hv_ColMea2.Dispose();
-          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowMea2, out hv_ColMea2);
+          hv_AreaMea.Dispose(); hv_RowProbe3.Dispose(); hv_ColProbe3.Dispose();
+          HOperatorSet.AreaCenter(ho_o_Region9, out hv_AreaMea, out hv_RowProbe3, out hv_ColProbe3);
+          hv_RowMea3.Dispose();
+          hv_RowMea3 = new HTuple();
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           ho_MeaRectangle.Dispose();
-          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenRectangle2(out ho_MeaRectangle, hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3);
           }
           using (HDevDisposeHelper dh = new HDevDisposeHelper())
           {
           hv_MeasureHandle.Dispose();
-          HOperatorSet.GenMeasureRectangle2(hv_RowMea2, hv_ColMea2, hv_Phi2+((new HTuple(90)).TupleRad()
+          HOperatorSet.GenMeasureRectangle2(hv_RowProbe3, hv_ColProbe3, hv_Phi2+((new HTuple(90)).TupleRad()
               ), 11, 3, hv_Width, hv_Height, "nearest_neighbor", out hv_MeasureHandle);
           }
           hv_RowEdgeFirst.Dispose(); hv_ColumnEdgeFirst.Dispose(); hv_AmplitudeFirst.Dispose(); hv_RowEdgeSecond.Dispose();
@@ -1867,6 +1876,8 @@ public partial class HDevelopExport
       hv_WangDuanDis.Dispose();
       hv_Distance.Dispose();
       hv_Exception.Dispose();
+      hv_RowProbe3.Dispose();
+      hv_ColProbe3.Dispose();
 
       // Every iconic and control object is disposed on both paths, because HALCON objects hold
       // native memory the garbage collector does not track.
@@ -1958,6 +1969,8 @@ public partial class HDevelopExport
       hv_WangDuanDis.Dispose();
       hv_Distance.Dispose();
       hv_Exception.Dispose();
+      hv_RowProbe3.Dispose();
+      hv_ColProbe3.Dispose();
 
       throw HDevExpDefaultException;
     }
