@@ -206,13 +206,13 @@ public partial class HDevelopExport
 						using (new HDevDisposeHelper())
 						{
 							hv_RowEnd = hv_Row1.TupleSelect(hv_Index.TupleSelect((new HTuple(hv_Index.TupleLength()
-								)) - 1) - 1);
+								)) - 1));
 						}
 						hv_ColEnd.Dispose();
 						using (new HDevDisposeHelper())
 						{
 							hv_ColEnd = hv_Column1.TupleSelect(hv_Index.TupleSelect((new HTuple(hv_Index.TupleLength()
-								)) - 1) - 1);
+								)) - 1));
 						}
 						hv_RowMid.Dispose();
 						using (new HDevDisposeHelper())
