@@ -89,7 +89,7 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			object[] arr = new object[] { imageUse };
 			methodInfo.Invoke(obj, arr);
 		}
-		public void PretreatmentImage(HObject Image, out HObject OutRegions, out HObject Cross, out HTuple RegionsInfo, out HTuple Width)
+		public void PretreatmentImage(HObject Image, out HObject OutRegions, out HObject Cross, out HTuple RegionsInfo, out HTuple Values)
 		{
 			
 			MethodInfo methodInfo = hd.GetMethod("PretreatmentImage");
@@ -102,7 +102,7 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			OutRegions = arr[2] as HObject;
 			HOperatorSet.GenEmptyObj(out Cross);
 			RegionsInfo = arr[5] as HTuple;
-			Width = arr[6] as HTuple;
+			Values = arr[6] as HTuple;
 
 		}
 		public void GetParamDef(out HTuple paramObj)
@@ -115,7 +115,7 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			paramObj = arr[0] as HTuple;
 		}
 
-		public object Action(string Action, HTuple path, HTuple value, HTuple group, out HTuple sgu)
+		public object Action(string Action, HTuple path, HTuple value, HTuple group, out HTuple suggest)
 		{
 			var par = new object[] { null, path, value, group, null };
 			// A method named after the action is preferred; otherwise the generic "Action" method
@@ -129,7 +129,7 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			{
 				hd.GetMethod("Action").Invoke(obj, par);
 			}
-			sgu = par[4] as HTuple;
+			suggest = par[4] as HTuple;
 			return par[0];
 		}
 
