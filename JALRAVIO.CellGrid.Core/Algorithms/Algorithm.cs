@@ -243,7 +243,7 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			HTuple result = new HTuple();
 			foreach (var item in VisonDefParam)
 			{
-				result.Append(((Item)item).ToDouble);
+				result.Append(item.ToDouble);
 			}
 			return result;
 		}
@@ -263,7 +263,7 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 			Dictionary<string, object> _Dic = item.GetChildKeyValues();
 			HTuple _Path = HTupleParse(_Dic.Keys.ToArray());
 			HTuple _Value = HTupleParse(_Dic.Values.ToArray());
-			object _Obj = developExport.Action(_Act, _Path, _Value, new HTuple(((Item)item).Group.Value), out var c) as HObject;
+			object _Obj = developExport.Action(_Act, _Path, _Value, new HTuple(item.Group.Value), out var c) as HObject;
 			if (_Dic.Keys.Count == c.Length)
 			{
 				for (int i = 0; i < c.Length; i++)
