@@ -318,12 +318,9 @@ namespace JALRAVIO.Compiler
             method.Name = "Excute";
             method.Attributes = MemberAttributes.Public | MemberAttributes.Final;
 
-            Queue<CodeConditionStatement> conditions = new Queue<CodeConditionStatement>();
             CodeStatementCollection excute = new CodeStatementCollection();
             CodeStatementCollection vars_construct = new CodeStatementCollection();
-            CodeStatementCollection vars_dispose_construct = new CodeStatementCollection();
             CodeStatementCollection vars_dispose = new CodeStatementCollection();
-            List<string> vars = new List<string>();
             List<ParamEntity> localvars = new List<ParamEntity>();
 
             List<string> CustomParams = flow.CustomParams.Keys.ToList();

@@ -185,7 +185,6 @@ namespace JALRAVIO.CellGrid.Core.Algorithms
 		/// </summary>
 		private void GetInitImage(HObject OutObjects, HTuple OutObjectInfos, Dictionary<string, InitHObject> Objects, List<string> ObjectsNames, List<string> InfoNames)
 		{
-			var num = OutObjects.CountObj();
 			for (int i = 0; i < OutObjects.CountObj(); i++)
 			{
 				InitHObject o = Objects[ObjectsNames[i]];
