@@ -58,16 +58,16 @@ namespace JALRAVIO.Tests
 			Assert.Equal(6 * 30 * 20, Area(algorithm, "标准电极"));
 			Assert.Equal(3 * 12 * 20, Area(algorithm, "主栅跳过区域"));
 			Assert.Equal(4 * 40 * 40, Area(algorithm, "Mark点"));
-			Assert.Equal(1000, algorithm.Means["硅片宽"].D);
+			Assert.Equal(Cell.Side, algorithm.Means["硅片宽"].D);
 			Assert.Equal(264 - 99.077, algorithm.Means["DistLUX"].D, 2);
 			Assert.Equal(1099.923 - 950, algorithm.Means["DistRUX"].D, 2);
 			// From the upper left cross's centre to its dot's.
 			Assert.Equal(Math.Atan2(-16.5, 14.5), algorithm.Means["左上角度"].D, 3);
 			Global.Core.Run();
 			Assert.Equal(new[] { "CellWidth", "BusbarWidth" }, algorithm.Means.Keys);
-			Assert.Equal(1000, algorithm.Means["CellWidth"].D, 6);
+			Assert.Equal(Cell.Side, algorithm.Means["CellWidth"].D, 6);
 			Assert.Equal(12, algorithm.Means["BusbarWidth"].D, 6);
-			Assert.Equal(1000, algorithm.Regions["CellWidth"].Info["Distance"].D, 6);
+			Assert.Equal(Cell.Side, algorithm.Regions["CellWidth"].Info["Distance"].D, 6);
 		}
 
 		[Fact]

@@ -52,7 +52,7 @@ namespace JALRAVIO.Tests
 			Assert.InRange(algorithm.Means["MeanR"].D, 60, 63);
 			Assert.InRange(algorithm.Means["MeanB"].D, 157, 159);
 			Global.Core.Mesure();
-			Assert.Equal(1000 * Cell.ColourZoom, algorithm.Means["CellWidth"].D, 1.0);
+			Assert.Equal(Cell.Side * Cell.ColourZoom, algorithm.Means["CellWidth"].D, 1.0);
 			Assert.Equal(12 * Cell.ColourZoom, algorithm.Means["BusbarWidth"].D, 1.0);
 		}
 	}
