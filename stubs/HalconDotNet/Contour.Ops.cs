@@ -1,5 +1,5 @@
 // Stand-in for the HalconDotNet library, which cannot be had here: contour geometry behind the XLD operators
-// (length, line fit, splitting into lines, tracing skeletons, region borders and iso-lines) and the tuple reading part 4 shares.
+// (length, line fit, splitting into lines, tracing skeletons, region borders and iso-lines) and the tuple reading the other operators share.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 1 (file and system operators).
+// Stand-in for the HalconDotNet library, which cannot be had here: the file and system operators.
 using System;
 using System.Collections.Generic;
 using System.Globalization;

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 2 (plane geometry).
+// Stand-in for the HalconDotNet library, which cannot be had here: the plane geometry operators.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 3 (image operators).
+// Stand-in for the HalconDotNet library, which cannot be had here: the image operators.
 using System;
 using System.Collections.Generic;
 using System.Drawing;

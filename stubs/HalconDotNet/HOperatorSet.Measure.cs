@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 4 (1-D measuring).
+// Stand-in for the HalconDotNet library, which cannot be had here: the 1-D measuring operators.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 1 (object operators).
+// Stand-in for the HalconDotNet library, which cannot be had here: the object operators.
 using System;
 using System.Linq;
 

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 2 (region operators and region files).
+// Stand-in for the HalconDotNet library, which cannot be had here: the region operators and region files.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 1 (tuple operators).
+// Stand-in for the HalconDotNet library, which cannot be had here: the tuple operators.
 using System;
 using System.Collections.Generic;
 using System.Linq;

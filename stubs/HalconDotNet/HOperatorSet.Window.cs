@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 4 (windows and display). No window is
+// Stand-in for the HalconDotNet library, which cannot be had here: the window and display operators. No window is
 // opened: each window is a record of its size, drawing settings and what was displayed or written in it.
 using System;
 using System.Collections.Generic;

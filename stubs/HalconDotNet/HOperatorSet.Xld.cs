@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: part 4 (contours).
+// Stand-in for the HalconDotNet library, which cannot be had here: the contour (XLD) operators.
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -1,4 +1,4 @@
-// Stand-in for the HalconDotNet library, which cannot be had here: helpers of the image operators (part 3).
+// Stand-in for the HalconDotNet library, which cannot be had here: helpers of the image operators.
 using System;
 using System.Collections.Generic;
 using System.Linq;
