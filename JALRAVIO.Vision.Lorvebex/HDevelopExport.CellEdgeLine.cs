@@ -142,8 +142,8 @@ public partial class HDevelopExport
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_EdgedRect2.Dispose();
-                        HOperatorSet.ClipRegion(ho_RegionIntersection, out ho_EdgedRect2, hv_Height + ((new HTuple(2)).TupleMul(
-                            hv_ClipDist)), hv_Width, hv_Height + ((new HTuple(2)).TupleMul(hv_ClipDist)),
+                        HOperatorSet.ClipRegion(ho_RegionIntersection, out ho_EdgedRect2, hv_Height + ((new HTuple(2)).TupleMult(
+                            hv_ClipDist)), hv_Width, hv_Height + ((new HTuple(2)).TupleMult(hv_ClipDist)),
                             hv_Column);
                     }
                     hv_Area.Dispose(); hv_Row1.Dispose(); hv_Col1.Dispose();
@@ -203,8 +203,8 @@ public partial class HDevelopExport
                     using (HDevDisposeHelper dh = new HDevDisposeHelper())
                     {
                         ho_EdgedRect2.Dispose();
-                        HOperatorSet.ClipRegion(ho_RegionIntersection, out ho_EdgedRect2, hv_Row - ((new HTuple(2)).TupleMul(
-                            hv_ClipDist)), hv_Width, hv_Row - ((new HTuple(2)).TupleMul(hv_ClipDist)),
+                        HOperatorSet.ClipRegion(ho_RegionIntersection, out ho_EdgedRect2, hv_Row - ((new HTuple(2)).TupleMult(
+                            hv_ClipDist)), hv_Width, hv_Row - ((new HTuple(2)).TupleMult(hv_ClipDist)),
                             hv_Column);
                     }
                     hv_Area.Dispose(); hv_Row2.Dispose(); hv_Col2.Dispose();
@@ -328,7 +328,7 @@ public partial class HDevelopExport
                     {
                         ho_EdgedRect2.Dispose();
                         HOperatorSet.ClipRegion(ho_RegionIntersection, out ho_EdgedRect2, hv_Height,
-                            hv_Width + ((new HTuple(2)).TupleMul(hv_ClipDist)), hv_Row, hv_Width + ((new HTuple(2)).TupleMul(
+                            hv_Width + ((new HTuple(2)).TupleMult(hv_ClipDist)), hv_Row, hv_Width + ((new HTuple(2)).TupleMult(
                             hv_ClipDist)));
                     }
                     hv_Area.Dispose(); hv_Row1.Dispose(); hv_Col1.Dispose();
@@ -384,7 +384,7 @@ public partial class HDevelopExport
                     {
                         ho_EdgedRect2.Dispose();
                         HOperatorSet.ClipRegion(ho_RegionIntersection, out ho_EdgedRect2, hv_Height,
-                            hv_Column - ((new HTuple(2)).TupleMul(hv_ClipDist)), hv_Row, hv_Column - ((new HTuple(2)).TupleMul(
+                            hv_Column - ((new HTuple(2)).TupleMult(hv_ClipDist)), hv_Row, hv_Column - ((new HTuple(2)).TupleMult(
                             hv_ClipDist)));
                     }
                     hv_Area.Dispose(); hv_Row2.Dispose(); hv_Col2.Dispose();

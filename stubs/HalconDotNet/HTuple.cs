@@ -104,7 +104,6 @@ namespace HalconDotNet
 
 		public HTuple TupleMin() { return Extreme("tuple_min", -1); }
 		public HTuple TupleMin2(HTuple t) { return Zip(this, t, "tuple_min2", (a, b) => Pair(a, b, Compare(a, b) <= 0 ? a : b)); }
-		public HTuple TupleMul(HTuple t) { return this * t; }
 		public HTuple TupleMult(HTuple t) { return this * t; }
 		public HTuple TupleNotEqual(HTuple t) { return Compare(this, t) != 0 ? 1 : 0; }
 		public HTuple TupleOr(HTuple t) { return Zip(this, t, "tuple_or", (a, b) => Int(a) != 0 || Int(b) != 0 ? 1 : 0); }
