@@ -18,26 +18,22 @@ namespace JALRAVIO.VException
         public static ThrowMessage TipMessage( string Message, Exception inner = null, int ID = 0,
           [CallerMemberName]string Name = null, [CallerFilePath]string sourceFilePath = "", [CallerLineNumber]int Line = 0)
         {
-            string path = null;
-            if (path == null)
+            string path = "";
+            // Only folders after the first segment starting with Splite are kept, for example
+            // "...\JALRAVIO.App\Ui\Form1.cs" gives "Ui.Form1.cs.".
+            var ss = sourceFilePath.Split('\\', '/');
+            var startadd = false;
+            for(int i=0;i<ss.Length;i++)
             {
-                path = "";
-                // Only folders after the first segment starting with Splite are kept, for example
-                // "...\JALRAVIO.App\Ui\Form1.cs" gives "Ui.Form1.cs.".
-                var ss = sourceFilePath.Split('\\', '/');
-                var startadd = false;
-                for(int i=0;i<ss.Length;i++)
+                if(startadd)
                 {
-                    if(startadd)
-                    {
-                        path += ss[i]+".";
-                    }
-                    else if(ss[i].StartsWith(Splite))
-                    {
-                        startadd = true;
-                    }
-
+                    path += ss[i]+".";
                 }
+                else if(ss[i].StartsWith(Splite))
+                {
+                    startadd = true;
+                }
+
             }
             return new ThrowMessage(Local.GetByKey(string.Format("{0}.{1}.{2}",path, Name,ID), Message));
         }

@@ -24,26 +24,22 @@ namespace JALRAVIO.VException
         public static VException New(string Message, Exception inner=null,int ID=0, [CallerMemberName]string Name=null,[CallerFilePath]string sourceFilePath="", [CallerLineNumber]int Line = 0)
         {
           
-            string path = null;
-            if (path == null)
+            string path = "";
+            // Segments after the first one starting with Splite are joined with dots, each
+            // followed by a trailing dot.
+            var ss = sourceFilePath.Split('\\', '/');
+            var startadd = false;
+            for (int i = 0; i < ss.Length; i++)
             {
-                path = "";
-                // Segments after the first one starting with Splite are joined with dots, each
-                // followed by a trailing dot.
-                var ss = sourceFilePath.Split('\\', '/');
-                var startadd = false;
-                for (int i = 0; i < ss.Length; i++)
+                if (startadd)
                 {
-                    if (startadd)
-                    {
-                        path += ss[i] + ".";
-                    }
-                    else if (ss[i].StartsWith(Splite))
-                    {
-                        startadd = true;
-                    }
-
+                    path += ss[i] + ".";
                 }
+                else if (ss[i].StartsWith(Splite))
+                {
+                    startadd = true;
+                }
+
             }
             // The text gets a prefix of path, line and member, then the localized message on an
             // indented new line.
