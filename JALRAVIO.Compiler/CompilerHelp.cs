@@ -86,22 +86,14 @@ namespace JALRAVIO.Compiler
                 defectClass.CustomAttributes.Add(new CodeAttributeDeclaration("Serializable"));
 
                 SetObjPropertyValue(defect, defectCon);
-                // If any flow fails to generate, the exception is passed on to the caller.
-                try
+                foreach (var item in defect.Flows ?? new List<VOperatorFlow>())
                 {
-                    foreach (var item in defect.Flows ?? new List<VOperatorFlow>())
-                    {
-                        var codeItem = GetMemberType(item);
-                        defectClass.Members.Add(codeItem);
+                    var codeItem = GetMemberType(item);
+                    defectClass.Members.Add(codeItem);
 
-                        CodeMethodInvokeExpression add = new CodeMethodInvokeExpression(
-                        new CodeSnippetExpression("Flows"), "Add", new CodeExpression[] { new CodeObjectCreateExpression(codeItem.Name) });
-                        defectCon.Statements.Add(add);
-                    }
-                }
-                catch (Exception)
-                {
-                    throw;
+                    CodeMethodInvokeExpression add = new CodeMethodInvokeExpression(
+                    new CodeSnippetExpression("Flows"), "Add", new CodeExpression[] { new CodeObjectCreateExpression(codeItem.Name) });
+                    defectCon.Statements.Add(add);
                 }
 
                 recipeClass.Members.Add(defectClass);
