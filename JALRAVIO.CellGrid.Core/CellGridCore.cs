@@ -22,8 +22,6 @@ namespace JALRAVIO.CellGrid.Core
 	{
 		private static CellGridCore export;
 
-		private bool IsPretreatment;
-
 		private HObject pretreatedImage;
 		
 		public CellGridEntity CellGridEntity
@@ -200,14 +198,13 @@ namespace JALRAVIO.CellGrid.Core
 
 		public void PretreatmentImage()
 		{
-			// Without an image nothing runs and the pretreated flag stays false.
+			// Without an image nothing runs.
 			if (CellGridEntity.Image == null)
 			{
 				return;
 			}
 			// Set before the library call, so a failed pretreatment still counts as done and
 			// Mesure will not retry it.
-			IsPretreatment = true;
 			pretreatedImage = CellGridEntity.Image;
 			// The library works on a copy, so the entity's image is left untouched.
 			HObject image = CellGridEntity.Image.Clone();
@@ -233,7 +230,7 @@ namespace JALRAVIO.CellGrid.Core
 				return;
 			}
 			// A single-region measure first pretreats the image once if the current image has not been pretreated yet.
-			if (!IsPretreatment || !ReferenceEquals(pretreatedImage, image))
+			if (!ReferenceEquals(pretreatedImage, image))
 			{
 				PretreatmentImage();
 			}
