@@ -601,7 +601,7 @@ namespace JALRAVIO.Compiler
                     {
                         lst.AddRange(lst2);
                     }
-                    lst2 = LoopGetEntities((entity as VOperatorIF).True);
+                    lst2 = LoopGetEntities((entity as VOperatorIF).False);
                     if (lst2 != null)
                     {
                         lst.AddRange(lst2);

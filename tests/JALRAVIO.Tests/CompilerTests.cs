@@ -78,6 +78,10 @@ namespace JALRAVIO.Tests
 		{
 			var noValue = Flow("NoValue", 2, "EL", "Gray", true);
 			((VOperatorIF)noValue.Steps[0]).True[0].Params[1].Value = null;
+			// The False branch of a NoPass step is checked too.
+			var noPass = new VOperatorIF() { OperatorType = EOperatorType.NoPass, Sort = 3 };
+			noPass.False.Add(new VOperatorEntity() { OperatorType = EOperatorType.ResultProcess, Sort = 4, Params = { P(ParamType.变量影像, null) } });
+			((VOperatorIF)noValue.Steps[0]).True.Add(noPass);
 			var recipe = new VOperatorRecipe() { Name = "Bad" };
 			recipe.Defects.Add(new VOperatorDefect()
 			{
@@ -91,9 +95,10 @@ namespace JALRAVIO.Tests
 			Assert.Contains("缺陷大类\"Crack\"下的\"Crack\"名称重复", ex.Message);
 			Assert.Contains("缺陷Empty流程为空", ex.Message);
 			Assert.Matches("缺陷流程\"NoValue\"的算子\".+\"\\(序号1\\)输入参数2未设置值", ex.Message);
+			Assert.Matches("缺陷流程\"NoValue\"的算子\".+\"\\(序号4\\)输入参数1未设置值", ex.Message);
 			Assert.Contains("缺陷流程NoResult未设置结果数据", ex.Message);
 			Assert.Matches("缺陷流程\"Unknown\"的算子\".+\"\\(序号1\\)输入参数（图片名称）不存在", ex.Message);
-			Assert.Equal(1, ex.Message.Split('\n').Count(l => l.Contains("不存在") || l.Contains("未设置")) - 2);
+			Assert.Equal(4, ex.Message.Split('\n').Count(l => l.Contains("不存在") || l.Contains("未设置")));
 			Assert.Null(recipe.ImagesUsed);
 			Assert.Contains(ex.Message, File.ReadAllText(LogHelper.Helper.FilePath));
 		}
