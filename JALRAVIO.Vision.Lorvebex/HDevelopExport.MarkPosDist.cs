@@ -122,8 +122,6 @@ public partial class HDevelopExport
                 hv_DCrossUD = 0;
                 hv_DCircleUD.Dispose();
                 hv_DCircleUD = 0;
-                hv_DeltaX.Dispose();
-                hv_DeltaX = 0;
                 hv_DeltaY.Dispose();
                 hv_DeltaY = 0;
                 hv_AngleL1.Dispose();
@@ -354,7 +352,7 @@ public partial class HDevelopExport
         try
         {
             // A circle row below 1 or fewer than four circles sends control to the
-            // cross-to-conductor branch. Every output is 0 there as well.
+            // cross-to-conductor branch. Every output but DeltaX is 0 there.
             if ((int)(new HTuple(new HTuple(hv_RowCircle.TupleMin()).TupleLess(
                 1))).TupleOr(new HTuple(new HTuple(hv_RowCircle.TupleLength()).TupleLess(
                 4))) != 0)
@@ -392,8 +390,6 @@ public partial class HDevelopExport
                 hv_DCrossUD = 0;
                 hv_DCircleUD.Dispose();
                 hv_DCircleUD = 0;
-                hv_DeltaX.Dispose();
-                hv_DeltaX = 0;
                 hv_DeltaY.Dispose();
                 hv_DeltaY = 0;
                 hv_AngleL1.Dispose();
