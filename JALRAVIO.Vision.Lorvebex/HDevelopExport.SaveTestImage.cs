@@ -431,6 +431,13 @@ public partial class HDevelopExport
       if ((int)(new HTuple(hv_SaveImagePath.TupleNotEqual(""))) != 0)
       {
         {
+          hv_SaveImageFullPath.Dispose();
+          using (new HDevDisposeHelper())
+          {
+            hv_SaveImageFullPath = hv_SaveImagePath +
+              "TestImage/";
+          }
+          create_dir(hv_SaveImageFullPath);
           //write show result information into the show image
           if ((int)(new HTuple(((hv_AllNGFlag.TupleSum())).TupleGreater(0))) != 0)
           {
@@ -438,13 +445,6 @@ public partial class HDevelopExport
             // blocks 0 to 3, is NG.
             ho_Image1.Dispose();
             HOperatorSet.DumpWindowImage(out ho_Image1, hv_WindowHandle);
-            hv_SaveImageFullPath.Dispose();
-            using (new HDevDisposeHelper())
-            {
-              hv_SaveImageFullPath = hv_SaveImagePath +
-                "TestImage/";
-            }
-            create_dir(hv_SaveImageFullPath);
             using (new HDevDisposeHelper())
             {
               // The snapshot file is named from the zero-padded image index and the base name.
