@@ -4,10 +4,9 @@ public partial class HDevelopExport
 {
   /// <summary>
   /// Runs eight defect checks in a fixed order, each on its own 48-value slice of the global scale
-  /// tuple, and then runs the measurement step. ho_ShowRegion collects the regions from the first
-  /// seven checks only; the eighth check's region is never added to it. hv_ShowDetectFlag also
-  /// takes flags from only those first seven checks, in call order, so a caller reading it by
-  /// position depends on that order.
+  /// tuple, and then runs the measurement step. ho_ShowRegion collects the regions from all eight
+  /// checks. hv_ShowDetectFlag takes their flags in call order, so a caller reading it by position
+  /// depends on that order.
   /// </summary>
   public void DetectionTest(HObject ho_ImageOut, HObject ho_RegionOut, HObject ho_Image, 
       out HObject ho_ShowRegion, HTuple hv_ImageNames, HTuple hv_RegionNames, HTuple hv_ColorNames, 
@@ -272,6 +271,16 @@ public partial class HDevelopExport
           {
               ho_RegionOut_8.Dispose();
               HOperatorSet.DilationRectangle1(ho_RegionOut_7, out ho_RegionOut_8, 101, 101);
+          }
+          concat_region(ho_RegionOut_7, ho_ShowRegion, out OTemp[7]);
+          ho_ShowRegion.Dispose();
+          ho_ShowRegion = OTemp[7];
+          using (HDevDisposeHelper dh = new HDevDisposeHelper())
+          {
+              HTuple ExpTmpLocalVar_ShowDetectFlag = hv_ShowDetectFlag.TupleConcat(
+                  hv_ShowDetectFlag_7);
+              hv_ShowDetectFlag.Dispose();
+              hv_ShowDetectFlag = ExpTmpLocalVar_ShowDetectFlag;
           }
           // The measurement step receives no scale slice and returns nothing here, so it adds
           // nothing to ho_ShowRegion or hv_ShowDetectFlag.
