@@ -190,7 +190,7 @@ public partial class HDevelopExport
         return;
       }
       ho_RegionEdge.Dispose();
-      HOperatorSet.GenEmptyObj(out ho_RegionEdge);
+      HOperatorSet.GenEmptyRegion(out ho_RegionEdge);
       ho_EdgeLineSelected.Dispose();
       // Edge lines 1 to 4 and 13 to 16 of gHEdgeLines are merged one at a time, so gHEdgeLines
       // must hold at least 16 objects.
@@ -2225,7 +2225,7 @@ public partial class HDevelopExport
           break;
         case 2:
           ho_RegionVBreak.Dispose();
-          HOperatorSet.GenEmptyObj(out ho_RegionVBreak);
+          HOperatorSet.GenEmptyRegion(out ho_RegionVBreak);
           ho_EdgeBreakRegion.Dispose();
           // For FingerType 2 the result starts from object 4 of gEdgeBreakRegion, minus the pixels
           // within 5.5 px of row 0, column 0. The same disc is removed again from the final
