@@ -138,16 +138,6 @@ public partial class HDevelopExport
       // Every call resets the global gRegionDianJi to a new empty object.
       HOperatorSet.GenEmptyObj(out ho_gRegionDianJi);
       ExpSetGlobalVar_gRegionDianJi(ho_gRegionDianJi);
-      ho_gRegionLinesSelected.Dispose();
-      // SelectObj indices are 1-based, so object 7 must exist. This runs before the line count
-      // check below.
-      HOperatorSet.SelectObj(ExpGetGlobalVar_gRegionLines(), out ho_gRegionLinesSelected, 
-          7);
-      ho_gRegionLinesExted.Dispose();
-      // Widens line 7 by 2 columns and 5 rows on each side. It is used only for ZhuType 2, to cut
-      // this area out of the fingers.
-      HOperatorSet.DilationRectangle1(ho_gRegionLinesSelected, out ho_gRegionLinesExted, 
-          5, 11);
       hv_LinesCount.Dispose();
       HOperatorSet.CountObj(ExpGetGlobalVar_gRegionLines(), out hv_LinesCount);
       // If there are no corner points or no line regions, the flag is 1 and the result is empty.
@@ -161,6 +151,16 @@ public partial class HDevelopExport
         HOperatorSet.GenEmptyObj(out ho_RegionVBreak);
         return;
       }
+      ho_gRegionLinesSelected.Dispose();
+      // SelectObj indices are 1-based, so object 7 must exist. This runs after the line count
+      // check above.
+      HOperatorSet.SelectObj(ExpGetGlobalVar_gRegionLines(), out ho_gRegionLinesSelected, 
+          7);
+      ho_gRegionLinesExted.Dispose();
+      // Widens line 7 by 2 columns and 5 rows on each side. It is used only for ZhuType 2, to cut
+      // this area out of the fingers.
+      HOperatorSet.DilationRectangle1(ho_gRegionLinesSelected, out ho_gRegionLinesExted, 
+          5, 11);
       // With TestMemery 15 only the two image steps run, and the finally block frees their
       // results. The method returns with hv_hunflag still an empty tuple and ho_RegionVBreak as
       // the empty object.
