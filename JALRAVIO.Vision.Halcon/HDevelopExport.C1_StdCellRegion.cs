@@ -1598,9 +1598,9 @@ public partial class HDevelopExport
 					ho_RegCellBreak4 = ExpTmpOutVar_0;
 				}
 				ho_RegionDifference9.Dispose();
-				// The remaining candidates are refitted-region pixels outside the standard cell
-				// that fall inside the corner differences.
-				HOperatorSet.Difference(ho_CellRegionT, ho_StdCellRegion, out ho_RegionDifference9);
+				// The remaining candidates are refitted-region pixels outside the chip minus its
+				// corners (the standard cell before the refit) that fall inside the corner differences.
+				HOperatorSet.Difference(ho_CellRegionT, ho_RegionDifference6, out ho_RegionDifference9);
 				{
 					HObject ExpTmpOutVar_0;
 					HOperatorSet.Intersection(ho_RegionDifference9, ho_StdCornerDiff, out ExpTmpOutVar_0);
