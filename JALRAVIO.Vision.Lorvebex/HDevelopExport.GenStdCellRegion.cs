@@ -1351,7 +1351,7 @@ public partial class HDevelopExport
                 {
                     ho_BadCellRegion.Dispose();
                     HOperatorSet.SelectShape(ho_ConnectedRegions7, out ho_BadCellRegion, "area", "and",
-                        0.1 * hv_Height * 0.1 * hv_width, hv_Height * hv_width);
+                        0.1 * hv_Height * 0.1 * hv_width / 16, hv_Height * hv_width / 16);
                 }
                 {
                     HObject ExpTmpOutVar_0;

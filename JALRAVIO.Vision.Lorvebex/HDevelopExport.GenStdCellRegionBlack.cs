@@ -520,10 +520,10 @@ public partial class HDevelopExport
         ho_ConnectedRegions2.Dispose();
         HOperatorSet.Connection(ho_RegionOpening11, out ho_ConnectedRegions2);
         ho_BadCellRegion.Dispose();
-        // The area limits come from the full-size Height and Width of Image. Example: 2000x2000
-        // gives a minimum of 200*200 = 40000.
+        // The area limits come from the full-size Height and Width of Image, divided by 16 for the
+        // quarter scale. Example: 2000x2000 gives a minimum of 200*200/16 = 2500.
         HOperatorSet.SelectShape(ho_ConnectedRegions2, out ho_BadCellRegion, "area", "and",
-          (0.1 * hv_Height) * (0.1 * hv_Width), hv_Height * hv_Width);
+          (0.1 * hv_Height) * (0.1 * hv_Width) / 16, hv_Height * hv_Width / 16);
         //
         //判断是否开孔
         {

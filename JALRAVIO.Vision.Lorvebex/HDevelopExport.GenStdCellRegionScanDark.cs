@@ -3092,12 +3092,12 @@ public partial class HDevelopExport
                 using (new HDevDisposeHelper())
                 {
                     ho_BadCellRegion.Dispose();
-                    // The minimum area uses the full-size Height and Width, but the region being
-                    // measured is at quarter scale. For a 5000 x 4000 image the minimum is
-                    // 0.1*4000*0.1*5000 = 200000 quarter-scale pixels, which equals 3.2 million
-                    // full-size pixels. Changing the zoom factors changes the effective limit.
+                    // The minimum area uses the full-size Height and Width, divided by 16 because
+                    // the region being measured is at quarter scale. For a 5000 x 4000 image the
+                    // minimum is 0.1*4000*0.1*5000/16 = 12500 quarter-scale pixels, which equals
+                    // 200000 full-size pixels.
                     HOperatorSet.SelectShape(ho_ConnectedRegions12, out ho_BadCellRegion, "area",
-                        "and", 0.1 * hv_Height * 0.1 * hv_Width, hv_Height * hv_Width);
+                        "and", 0.1 * hv_Height * 0.1 * hv_Width / 16, hv_Height * hv_Width / 16);
                 }
                 {
                     HObject ExpTmpOutVar_0;

@@ -606,10 +606,10 @@ public partial class HDevelopExport
         using (HDevDisposeHelper dh = new HDevDisposeHelper())
         {
           ho_BadCellRegion.Dispose();
-          // The area limits use the full-size height and width on the quarter-scale image.
-          // Example: 2000x1600 gives a minimum of 32000 pixels out of 500x400 = 200000.
-          HOperatorSet.SelectShape(ho_ConnectedRegions3, out ho_BadCellRegion, "area", "and", 0.1 * hv_Height * 0.1 * hv_Width, 
-              hv_Height * hv_Width);
+          // The area limits use the full-size height and width, divided by 16 for the
+          // quarter-scale image. Example: 2000x1600 gives a minimum of 2000 pixels out of 500x400.
+          HOperatorSet.SelectShape(ho_ConnectedRegions3, out ho_BadCellRegion, "area", "and", 0.1 * hv_Height * 0.1 * hv_Width / 16, 
+              hv_Height * hv_Width / 16);
         }
         {
         HObject ExpTmpOutVar_0;

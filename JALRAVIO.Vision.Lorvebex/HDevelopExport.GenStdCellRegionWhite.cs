@@ -1225,10 +1225,10 @@ public partial class HDevelopExport
         ho_ConnectedRegions6.Dispose();
         HOperatorSet.Connection(ho_RegionOpening3, out ho_ConnectedRegions6);
         ho_BadCellRegion.Dispose();
-        // The area limits come from the full-size image (10% by 10%, up to the full image) but are
-        // applied at quarter scale. The region is scaled back up by 4 before it is output.
+        // The area limits come from the full-size image (10% by 10%, up to the full image) and are
+        // divided by 16 for the quarter scale. The region is scaled back up by 4 before it is output.
         HOperatorSet.SelectShape(ho_ConnectedRegions6, out ho_BadCellRegion, "area",
-            "and", ((0.1 * hv_Height) * 0.1) * hv_Width, hv_Height * hv_Width);
+            "and", ((0.1 * hv_Height) * 0.1) * hv_Width / 16, hv_Height * hv_Width / 16);
         {
           HObject ExpTmpOutVar_0;
           HOperatorSet.ZoomRegion(ho_BadCellRegion, out ExpTmpOutVar_0, 4, 4);
