@@ -746,9 +746,9 @@ public partial class HDevelopExport
           }
           break;
       }
-      // With AmpThr > 0 regions are sorted ascending, so the first one is nearest the top or left.
-      // Otherwise the order is reversed, so the first is nearest the bottom or right. The axis
-      // comes from type: "column" for "x", "row" for anything else.
+      // With AmpThr > 0 regions are sorted descending, so the first one is nearest the bottom or
+      // right. Otherwise they are sorted ascending, so the first is nearest the top or left, as in
+      // DF_EdgePoint. The axis comes from type: "column" for "x", "row" for anything else.
       if ((int)(new HTuple(hv_AmpThr.TupleGreater(0))) != 0)
       {
         hv_pointOrder.Dispose();
